@@ -1,0 +1,10 @@
+using System;
+using Boo.Lang;
+
+[Serializable]
+public enum CarMovingDir
+{
+	MovingLeft,
+	MovingRight,
+	Steady,
+}

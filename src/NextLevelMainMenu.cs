@@ -1,0 +1,51 @@
+using UnityEngine;
+
+[System.Serializable]
+public class NextLevelMainMenu : MonoBehaviour
+{
+	public GUIStyle skipBut;
+
+	public GUIStyle AdvertiseDisply;
+
+	public NextLevelMainMenu()
+	{
+	}
+
+	public virtual void Awake()
+	{
+	}
+
+	public virtual void Start()
+	{
+		// Invoke delays run on scaled time, so a zero time scale left over would stop the
+		// auto-advance.
+		Time.timeScale = 1f;
+		// Goes to mainScene after 5 seconds unless skip is pressed first.
+		base.Invoke("nextLevel", (float)5);
+		base.animation.Play("moveCamera");
+	}
+
+	public virtual void nextLevel()
+	{
+		Application.LoadLevel("mainScene");
+	}
+
+	public virtual void OnGUI()
+	{
+		checked
+		{
+			int left = Screen.width - 320;
+			int top = Screen.height - 65;
+			Rect rect = new Rect((float)left, (float)top, (float)330, (float)59);
+			if (GUI.Button(rect, string.Empty, this.skipBut))
+			{
+				if (showLogo.soundOnOff == 1)
+				{
+					this.audio.Play();
+				}
+				Application.LoadLevel("mainScene");
+			}
+			GUI.Label(new Rect((float)0, (float)-3, (float)800, (float)82), string.Empty, this.AdvertiseDisply);
+		}
+	}
+}

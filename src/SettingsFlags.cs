@@ -1,0 +1,15 @@
+using System;
+using Boo.Lang;
+
+[Serializable]
+public enum SettingsFlags
+{
+	Closed,
+	Closing,
+	Opened,
+	Opening,
+	TScore_Opened,
+	TScore_Closed,
+	Help_Opened,
+	Help_Closed,
+}
