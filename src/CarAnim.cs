@@ -171,7 +171,7 @@ public class CarAnim : MonoBehaviour
     {
         // Once the car falls more than 50 units behind the camera, its whole hierarchy is removed.
         if (!((transform.position.z >= goCamera.transform.position.z - 50)))
-            Destroy(transform.root);
+            Destroy(transform.root.gameObject);
         
 
         if (transform.animation.IsPlaying("obstacle"))

@@ -85,7 +85,7 @@ public class FuelEnegyAdd : MonoBehaviour
 		checked
 		{
 			// checked: a huge speed value throws instead of wrapping to a negative ray length.
-			rayLength = Car.IncreaseMotSpeed1 + 100;
+			rayLength = (int)(Car.IncreaseMotSpeed1 + 100);
 		}
 		if (Physics.Raycast(this.ray, out this.hit, (float)rayLength))
 		{

@@ -147,6 +147,10 @@ public class ResourcesLoad : MonoBehaviour
 
 		// Road pieces are checked once a second, and each call lays at most one 2000-unit piece.
 		InvokeRepeating("TestingRoad",0,1);
+		InvokeRepeating("Tree1",0,1);
+		InvokeRepeating("Tree2",0,1);
+		InvokeRepeating("Tree3",0,1);
+		InvokeRepeating("Tree4",0,1);
 		AddSphere1();
 		// Lanes start at 0, 1 and 2 seconds so the three lanes do not all spawn in the same frame.
 		InvokeRepeating("DummyCarAddLeft",0,2);
@@ -239,8 +243,8 @@ public class ResourcesLoad : MonoBehaviour
 				nCount++;	
 			}
 			
-			if(GlobalDefinitions.intCarPos != GlobalDefinitions.CarPos_Mid){
-				arrTimeGainPos[nCount] = GlobalDefinitions.CarPos_Mid;
+			if(GlobalDefinitions.intCarPos != GlobalDefinitions.CarPos_Middle){
+				arrTimeGainPos[nCount] = GlobalDefinitions.CarPos_Middle;
 				nCount++;	
 			}
 			

@@ -82,6 +82,7 @@ public virtual  void  Start (  )
 int chk_thumb=0;
 GameObject goSound=((GameObject)GameObject.Find("ScriptingObject"));
 Component ccs=((Component)goSound.GetComponent("callcs"));
+GlobalDefinitions.callClass=ccs;
 dashBoard=((GameObject)GameObject.Find("DashBoard"));
 goDisableAll=((GameObject)GameObject.Find("guiDisabled"));
 int waight;
@@ -92,6 +93,8 @@ goDisableAll.guiTexture.color=alpha;
 score=0;
 timeStop=0;
 Levels=1;
+// The game-over screen leaves timeScale at 0, and its retry button reloads this scene.
+Time.timeScale=1;
 if(showLogo.soundOnOff == 1)
 {
 soundOnOffBut=0;

@@ -105,14 +105,14 @@ public class settings : MonoBehaviour {
         goGuiLoading.guiTexture.color = colAlpha;
 	}
     /// <summary>
-    /// Shows one glow per setting from GlobalDefinitions. Control values other than 0 or 1, sound
-    /// values other than 0 or 1, and difficulty values other than 0 to 2 leave the glows as they
-    /// were.
+    /// Shows one glow per setting from showLogo and GlobalDefinitions. Control values other than
+    /// "acceleration" or "buttons", sound values other than 0 or 1, and difficulty values other than
+    /// 0 to 2 leave the glows as they were.
     /// </summary>
     public virtual void setGUI()
     {
-        int cont = GlobalDefinitions.PlayControls;
-        if (cont == 0)
+        string cont = showLogo.playControl;
+        if (cont == "acceleration")
         {
             float ga = 1;
             Color ca = cont_accel_glow.guiTexture.color;
@@ -123,7 +123,7 @@ public class settings : MonoBehaviour {
             ca1.a = ga1;
             cont_button_glow.guiTexture.color = ca1;
         }
-        else if (cont == 1)
+        else if (cont == "buttons")
         {
             float ga = 0;
             Color ca = cont_accel_glow.guiTexture.color;
@@ -134,7 +134,7 @@ public class settings : MonoBehaviour {
             ca1.a = ga1;
             cont_button_glow.guiTexture.color = ca1;
         }
-        int son = GlobalDefinitions.Sound;
+        int son = showLogo.soundOnOff;
         if (son == 1)
         {
             float son_ga = 1;
@@ -213,14 +213,14 @@ public class settings : MonoBehaviour {
 		if (GUI.Button(new Rect(btnPosition.x + 380, btnPosition.y, btnPosition.width, btnPosition.height), "", "")) { }
 		// Each press only stores the choice. The matching glow updates through setGUI below,
 		// during the same OnGUI pass.
-		if (GUI.Button(btnSettings, "", "")) GlobalDefinitions.PlayControls = 0;
-		if (GUI.Button(new Rect(btnSettings.x + 220, btnSettings.y, btnSettings.width, btnSettings.height), "", "")) GlobalDefinitions.PlayControls = 1;
-		if (GUI.Button(new Rect(btnSettings.x, btnSettings.y + 100, btnSettings.width, btnSettings.height), "", "")) GlobalDefinitions.Sound = 1;
-		if (GUI.Button(new Rect(btnSettings.x + 220, btnSettings.y + 100, btnSettings.width, btnSettings.height), "", "")) GlobalDefinitions.Sound = 0;
+		if (GUI.Button(btnSettings, "", "")) showLogo.playControl = "acceleration";
+		if (GUI.Button(new Rect(btnSettings.x + 220, btnSettings.y, btnSettings.width, btnSettings.height), "", "")) showLogo.playControl = "buttons";
+		if (GUI.Button(new Rect(btnSettings.x, btnSettings.y + 100, btnSettings.width, btnSettings.height), "", "")) showLogo.soundOnOff = 1;
+		if (GUI.Button(new Rect(btnSettings.x + 220, btnSettings.y + 100, btnSettings.width, btnSettings.height), "", "")) showLogo.soundOnOff = 0;
 		if (GUI.Button(new Rect(btnSettings.x + 5, btnSettings.y + 190, btnSettings.width - 30, btnSettings.height), "", "")) GlobalDefinitions.Difficulty = 0;
 		if (GUI.Button(new Rect(btnSettings.x + 125, btnSettings.y + 190, btnSettings.width - 30, btnSettings.height), "", "")) GlobalDefinitions.Difficulty = 1;
 		if (GUI.Button(new Rect(btnSettings.x + 245, btnSettings.y + 190, btnSettings.width - 30, btnSettings.height), "", "")) GlobalDefinitions.Difficulty = 2;
-        // Called on every GUI event, so the glows always follow GlobalDefinitions, even if another
+        // Called on every GUI event, so the glows always follow the stored choices, even if another
         // script changes the settings.
         setGUI();
 	}
