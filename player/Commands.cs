@@ -12,7 +12,7 @@ public static class Commands
 
     public static void Run(string line, TextWriter output)
     {
-        string[] words = line.Trim().Split(' ', 2);
+        string[] words = line.TrimStart().TrimEnd('\r').Split(' ', 2);
         string rest = words.Length > 1 ? words[1] : "";
         try
         {

@@ -274,8 +274,9 @@ public static class Scenes
         Box(other, 4, 10, 10);
         Add<Rigidbody>(other);
         // Starts behind DummyCar1_1, which its Start puts at z 1067, and catches it up.
-        GameObject demo = Shaped(Audio("DemoCar"), "car_player");
+        GameObject demo = Audio("DemoCar");
         demo.transform.position = new Vector3(0, -0.8f, 1150);
+        Shaped(Obj("DemoCarBody", 0, 0, 0, demo), "car_player");
         Animation clips = Add<Animation>(demo);
         clips.AddClip("wheel", 1, true);
         clips.AddClip("jump", 1);

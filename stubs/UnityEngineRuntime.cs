@@ -22,14 +22,15 @@ namespace UnityEngine
         {
             public MonoBehaviour owner;
             public string method;
-            public float due, rate;
+            public double due;
+            public float rate;
         }
 
         sealed class Routine
         {
             public MonoBehaviour owner;
             public IEnumerator body;
-            public float resumeAt;
+            public double resumeAt;
             public int resumeFrame;
         }
 
@@ -41,7 +42,7 @@ namespace UnityEngine
         static readonly List<Routine> routines = new List<Routine>();
         static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
         static object pendingLevel;
-        static double fixedClock;
+        static double fixedClock, clock;
         static int frame;
         internal static Vector2? tap;
         internal static string typed;
@@ -138,7 +139,8 @@ namespace UnityEngine
                 Flush();
             }
             Time.deltaTime = deltaTime;
-            Time.time += deltaTime;
+            clock += deltaTime;
+            Time.time = (float)clock;
             StartPending();
             Broadcast("Update");
             RunRoutinesAndInvokes();
@@ -216,7 +218,7 @@ namespace UnityEngine
         }
 
         internal static void AddInvoke(MonoBehaviour owner, string method, float delay, float rate) =>
-            invocations.Add(new Invocation { owner = owner, method = method, due = Time.time + delay, rate = rate });
+            invocations.Add(new Invocation { owner = owner, method = method, due = clock + delay, rate = rate });
 
         internal static void CancelInvoke(MonoBehaviour owner, string method) =>
             invocations.RemoveAll(i => i.owner == owner && i.method == method);
@@ -249,7 +251,7 @@ namespace UnityEngine
                 Report(e);
                 return false;
             }
-            routine.resumeAt = Time.time + (routine.body.Current is WaitForSeconds wait ? wait.seconds : 0);
+            routine.resumeAt = clock + (routine.body.Current is WaitForSeconds wait ? wait.seconds : 0);
             routine.resumeFrame = frame + 1;
             return true;
         }
@@ -259,13 +261,13 @@ namespace UnityEngine
             foreach (Routine routine in routines.ToList())
                 if (!routine.owner)
                     routines.Remove(routine);
-                else if (frame >= routine.resumeFrame && Time.time >= routine.resumeAt - 1e-5f && !Step(routine))
+                else if (frame >= routine.resumeFrame && clock >= routine.resumeAt - 1e-6 && !Step(routine))
                     routines.Remove(routine);
             foreach (Invocation call in invocations.OrderBy(i => i.due).ToList())
             {
                 if (!call.owner)
                     invocations.Remove(call);
-                else if (call.due <= Time.time + 1e-5f && invocations.Contains(call))
+                else if (call.due <= clock + 1e-6 && invocations.Contains(call))
                 {
                     if (call.rate < 0)
                         invocations.Remove(call);
