@@ -8,6 +8,8 @@ public static class Program
     public static void Main(string[] args)
     {
         PlayerPrefs.path = "playerprefs.txt";
+        // The same random numbers each run, so that a typed session plays the same way again.
+        UnityEngine.Random.seed = 1;
         Scenes.AddAll();
         Engine.LoadLevel(args.Length > 0 ? args[0] : 0);
         string line;

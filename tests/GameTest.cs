@@ -27,6 +27,7 @@ public abstract class GameTest : IDisposable
         showLogo.soundOnOff = 1;
         showLogo.playControl = "acceleration";
         GlobalDefinitions.Difficulty = 1;
+        GlobalDefinitions.callClass = null;
         ResourcesLoad.intTimeGainedAtLevel = 0;
         callcs.signedIn = false;
         callcs.dashboardOpened = 0;

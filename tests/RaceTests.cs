@@ -299,14 +299,15 @@ public class RaceTests : GameTest
     [Fact]
     public void Game_over_submit_asks_a_name_empty_is_unknown_then_the_high_scores()
     {
-        Boot();
+        callcs.signedIn = true;
         Race();
         TimerControlScript.seconds = 1;
         Run("wait 0.1", "tap 290 340");
         Assert.True(Shows("\nPlease enter your name"));
-        Run("tap 320 290");
+        Run("tap 320 290", "wait 0.1");
         Assert.Equal("HighScore2", Engine.SceneName);
         Assert.Equal("Unknown", HighScoreStore1.playerName);
+        Assert.Equal("LEADERBOARD_ID_MEDIUM", callcs.scores.Single().Key);
     }
 
     [Fact]

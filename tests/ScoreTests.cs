@@ -103,6 +103,7 @@ public class ScoreTests : GameTest
     public void Keyboard_name_entry_names_the_score_then_shows_the_table(string typed, string stored)
     {
         Boot();
+        TimerControlScript.score = 100;
         Load("HighScore");
         Run("type " + typed, "wait 0.1");
         Assert.Equal(stored, HighScoreStore1.playerName);
