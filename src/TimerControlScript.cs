@@ -108,8 +108,8 @@ else
 if(showLogo.soundOnOff == 0)
 {
 soundOnOffBut=1;
-pauseOffBut.SetActiveRecursively(true);
-pauseOnBut.SetActiveRecursively(false);
+pauseOffBut.SetActiveRecursively(false);
+pauseOnBut.SetActiveRecursively(true);
 SoundOffBut.SetActiveRecursively(false);
 SoundOnBut.SetActiveRecursively(true);
 }

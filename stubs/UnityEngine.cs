@@ -33,7 +33,6 @@ namespace UnityEngine
     public sealed class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        internal bool inScene = true;
         public string tag = "Untagged";
         public bool active = true;
 
@@ -208,10 +207,9 @@ namespace UnityEngine
 
     public class Collider : Component
     {
-        public Vector3 center;
         public Vector3 size = Vector3.one;
 
-        public Bounds bounds => new Bounds(transform.position + center, size);
+        public Bounds bounds => new Bounds(transform.position, size);
 
         internal Rigidbody attachedRigidbody
         {

@@ -65,7 +65,6 @@ namespace UnityEngine
         /// <summary>Takes an object and its children out of the scene: no messages, not found.</summary>
         public static GameObject MakePrefab(GameObject go)
         {
-            go.inScene = false;
             objects.Remove(go);
             foreach (Transform child in go.transform.children)
                 MakePrefab(child.gameObject);

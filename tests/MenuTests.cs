@@ -97,7 +97,7 @@ public class MenuTests : GameTest
         Load("mainScene");
         Assert.False(Car.blnAcceleration);
         Assert.True(Shows("LeftUI") && Shows("RightUI"));
-        Assert.True(Find("SoundOnBut").active);
+        Assert.True(Find("SoundOnBut").active && Find("pauseOnBut").active && !Find("pauseOffBut").active);
         Assert.Equal(7.5f, GlobalDefinitions.TopSpeed);
     }
 

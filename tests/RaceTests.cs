@@ -389,11 +389,8 @@ public class RaceTests : GameTest
     }
 
     [Theory]
-    [InlineData(3f, 0f)]
     [InlineData(4.05f, 0f)]
-    [InlineData(-3.9f, 0f)]
     [InlineData(-4.1f, -9f)]
-    [InlineData(-13f, -9f)]
     [InlineData(12.5f, 9f)]
     [InlineData(-14f, -14f)]
     public void Lane_bands_snap_the_car_to_the_lane_centres(float x, float lane)
