@@ -56,7 +56,7 @@ public static class Commands
 
     static void Show(TextWriter output)
     {
-        output.WriteLine("scene " + Engine.ShownScene);
+        output.WriteLine("scene " + (Engine.ShownScene ?? Engine.SceneName));
         foreach (Drawn item in Engine.Shown)
             output.WriteLine("  " + item);
     }

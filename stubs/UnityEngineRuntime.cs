@@ -104,17 +104,17 @@ namespace UnityEngine
 
         public static void Tilt(float amount) => Input.acceleration = new Vector3(0, amount, -1);
 
-        /// <summary>Types into the open iPhone keyboard and presses done, or else into the next text field.</summary>
+        /// <summary>Types into the open iPhone keyboard and presses done, or else into the next text input.</summary>
         public static void Type(string text)
         {
+            typed = text;
             if (keyboard != null && keyboard.active)
             {
                 keyboard.text = text;
                 keyboard.done = true;
                 keyboard.active = false;
+                typed = null;
             }
-            else
-                typed = text;
         }
 
         public static void RunFrames(int count)
@@ -459,8 +459,13 @@ namespace UnityEngine
         public string text;
         public bool done, active;
 
-        public static iPhoneKeyboard Open(string text, iPhoneKeyboardType keyboardType) =>
+        public static iPhoneKeyboard Open(string text, iPhoneKeyboardType keyboardType)
+        {
             Engine.keyboard = new iPhoneKeyboard { text = text, active = true };
+            if (Engine.typed != null)
+                Engine.Type(Engine.typed);
+            return Engine.keyboard;
+        }
     }
 
     public static class iPhoneSettings
