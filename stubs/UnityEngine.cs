@@ -26,8 +26,6 @@ namespace UnityEngine
         public static Object Instantiate(Object original) => Engine.Instantiate(original, null, null);
 
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Engine.Instantiate(original, position, rotation);
-
-        public override string ToString() => name;
     }
 
     public sealed class GameObject : Object

@@ -320,19 +320,8 @@ namespace UnityEngine
             foreach (Object made in map.Values)
                 if (made is MonoBehaviour behaviour)
                     foreach (FieldInfo field in behaviour.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
-                    {
-                        object value = field.GetValue(behaviour);
-                        if (value is Object target && map.TryGetValue(target, out Object inside))
+                        if (field.GetValue(behaviour) is Object target && map.TryGetValue(target, out Object inside))
                             field.SetValue(behaviour, inside);
-                        else if (value is Object[] array && array.Any(o => o != null && map.ContainsKey(o)))
-                        {
-                            var remapped = (Object[])array.Clone();
-                            for (int i = 0; i < remapped.Length; i++)
-                                if (remapped[i] != null && map.TryGetValue(remapped[i], out Object element))
-                                    remapped[i] = element;
-                            field.SetValue(behaviour, remapped);
-                        }
-                    }
             foreach (MonoBehaviour behaviour in Behaviours(map.Values.OfType<GameObject>().ToList()))
                 Wake(behaviour);
             return map[original];
@@ -368,13 +357,13 @@ namespace UnityEngine
             return copy;
         }
 
-        static IEnumerable<Collider> Colliders() =>
+        static List<Collider> Colliders() =>
             objects.Where(g => g.active && !g.destroyed).SelectMany(g => g.components.OfType<Collider>()).ToList();
 
         // After each fixed step: pairs whose bounds start to overlap, one of them with a Rigidbody.
         static void CheckCollisions()
         {
-            List<Collider> colliders = Colliders().ToList();
+            List<Collider> colliders = Colliders();
             var now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)

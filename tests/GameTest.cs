@@ -72,8 +72,6 @@ public abstract class GameTest : IDisposable
 
     protected static GameObject Find(string name) => Engine.SceneObjects.FirstOrDefault(g => g.name == name);
 
-    protected static int Count(string name) => Engine.SceneObjects.Count(g => g.name == name);
-
     protected static bool Shows(string text) => Engine.Shown.Any(d => d.text.Contains(text) || d.style == text);
 
     protected static Vector3 Position(string name) => Find(name).transform.position;
