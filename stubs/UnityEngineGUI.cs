@@ -88,8 +88,6 @@ namespace UnityEngine
             return false;
         }
 
-        public static void Label(Rect position, string text) => Record("label", position, text, null);
-
         public static void Label(Rect position, string text, GUIStyle style) => Record("label", position, text, style);
 
         public static void Label(Rect position, Texture image) => Record("label", position, "", image?.name);
