@@ -82,7 +82,6 @@ public virtual  void  Start (  )
 int chk_thumb=0;
 GameObject goSound=((GameObject)GameObject.Find("ScriptingObject"));
 Component ccs=((Component)goSound.GetComponent("callcs"));
-GlobalDefinitions.callClass=ccs;
 dashBoard=((GameObject)GameObject.Find("DashBoard"));
 goDisableAll=((GameObject)GameObject.Find("guiDisabled"));
 int waight;

@@ -309,14 +309,14 @@ namespace UnityEngine
             objects.Remove(go);
         }
 
-        internal static Object Instantiate(Object original, Vector3? position, Quaternion? rotation)
+        internal static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             GameObject source = original is Component c ? c.gameObject : (GameObject)original;
             var map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
             GameObject copy = Copy(source, null, map);
             copy.name = source.name + "(Clone)";
-            copy.transform.position = position ?? source.transform.position;
-            copy.transform.rotation = rotation ?? source.transform.rotation;
+            copy.transform.position = position;
+            copy.transform.rotation = rotation;
             foreach (Object made in map.Values)
                 if (made is MonoBehaviour behaviour)
                     foreach (FieldInfo field in behaviour.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))

@@ -55,17 +55,17 @@ public abstract class GameTest : IDisposable
         Run("wait 0.1");
     }
 
-    /// <summary>Boots through the menu, which signs in and hands the scripts the OpenFeint bridge.</summary>
-    protected static void Boot()
+    /// <summary>Starts as the player does: through the menu, which signs in and hands the scripts the OpenFeint bridge, then to the named scene.</summary>
+    protected static void Boot(string scene = null)
     {
-        Engine.LoadLevel(0);
+        Program.Boot(scene);
         Run("wait 0.1");
     }
 
     /// <summary>The race after its countdown and speed ramp.</summary>
     protected static Car Race()
     {
-        Load("mainScene");
+        Boot("mainScene");
         Run("wait 7");
         return Find("Car").GetComponent<Car>();
     }
@@ -73,6 +73,8 @@ public abstract class GameTest : IDisposable
     protected static GameObject Find(string name) => Engine.SceneObjects.FirstOrDefault(g => g.name == name);
 
     protected static bool Shows(string text) => Engine.Shown.Any(d => d.text.Contains(text) || d.style == text);
+
+    protected static string LabelAt(float x, float y) => Engine.Shown.Single(d => d.kind == "label" && d.rect.x == x && d.rect.y == y).text;
 
     protected static Vector3 Position(string name) => Find(name).transform.position;
 }

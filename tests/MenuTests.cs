@@ -87,7 +87,7 @@ public class MenuTests : GameTest
     [Fact]
     public void Settings_screen_choices_reach_the_race()
     {
-        Load("settings");
+        Boot("settings");
         Run("tap 760 140", "tap 760 240", "tap 770 330");
         Assert.Equal(1, Alpha("cont_button_glow"));
         Assert.Equal(1, Alpha("soundoff_glow"));
@@ -104,7 +104,8 @@ public class MenuTests : GameTest
     [Fact]
     public void OpenFeint_screen_signs_in_and_opens_the_dashboard()
     {
-        Load("openfeint");
+        Boot("openfeint");
+        callcs.signedIn = false;
         Run("tap 100 50");
         Assert.True(callcs.signedIn);
         Run("tap 100 150");

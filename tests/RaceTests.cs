@@ -7,7 +7,7 @@ public class RaceTests : GameTest
     [Fact]
     public void Intro_moves_on_after_five_seconds_with_the_background_sound_at_the_camera()
     {
-        Load("SceneAnimation");
+        Boot("SceneAnimation");
         Assert.Equal(Position("Camera").z, Position("BgSound(Clone)").z);
         Assert.Equal(Position("Camera").y, Position("BgSound(Clone)").y);
         Run("wait 4.7");
@@ -20,7 +20,7 @@ public class RaceTests : GameTest
     public void Intro_skip_goes_on_at_once_and_sound_off_spawns_no_sound()
     {
         showLogo.soundOnOff = 0;
-        Load("SceneAnimation");
+        Boot("SceneAnimation");
         Assert.Null(Find("BgSound(Clone)"));
         Run("tap 600 440");
         Assert.Equal("mainScene", Engine.SceneName);
@@ -29,10 +29,10 @@ public class RaceTests : GameTest
     [Fact]
     public void Race_start_lights_the_countdown_ramps_to_top_speed_and_sets_the_clock()
     {
-        Load("mainScene");
+        Boot("mainScene");
         Assert.False(Find("Signal1").active);
         Assert.Equal(30, TimerControlScript.seconds);
-        Assert.True(Shows("30"));
+        Assert.Equal("30", LabelAt(125, 415));
         Run("wait 3");
         Assert.True(Find("Signal1").active && Find("Signal2").active && !Find("Signal4").active);
         Assert.Equal(0, Position("Car").z);
@@ -90,7 +90,7 @@ public class RaceTests : GameTest
     [Fact]
     public void Traffic_spawns_ahead_in_each_lane_and_a_hit_leaves_a_wreck_scores_and_slows_the_car()
     {
-        Engine.LoadLevel("mainScene");
+        Program.Boot("mainScene");
         var lanes = new System.Collections.Generic.HashSet<string>();
         for (int frame = 0; frame < 70; frame++)
         {
@@ -197,7 +197,7 @@ public class RaceTests : GameTest
         Assert.InRange(TimerControlScript.seconds, 29.5f, 30);
         Assert.InRange(GlobalDefinitions.goMileStone.transform.position.z - car.transform.position.z, 4900, 5000);
         Assert.True(Shows("   Distance = 4000"));
-        Assert.True(Shows("2"));
+        Assert.Equal("2", LabelAt(700, 416));
     }
 
     [Fact]
@@ -222,7 +222,6 @@ public class RaceTests : GameTest
     public void Score_tiers_unlock_the_difficultys_achievements_when_signed_in(int difficulty, int bronze, int silver, int gold, int platinum)
     {
         GlobalDefinitions.Difficulty = difficulty;
-        Boot();
         Race();
         GlobalDefinitions.intTotalCrushBonus = 100000;
         Run("wait 0.1");
@@ -233,6 +232,7 @@ public class RaceTests : GameTest
     public void A_tier_reached_while_signed_out_is_not_unlocked_later()
     {
         Race();
+        callcs.signedIn = false;
         GlobalDefinitions.intTotalCrushBonus = 25000;
         Run("wait 0.1");
         callcs.signedIn = true;
@@ -299,7 +299,6 @@ public class RaceTests : GameTest
     [Fact]
     public void Game_over_submit_asks_a_name_empty_is_unknown_then_the_high_scores()
     {
-        callcs.signedIn = true;
         Race();
         TimerControlScript.seconds = 1;
         Run("wait 0.1", "tap 290 340");
@@ -325,7 +324,7 @@ public class RaceTests : GameTest
     public void The_demo_counts_down_drives_crashes_into_the_other_car_and_goes_past_the_camera()
     {
         GlobalDefinitions.TopSpeed = 0;
-        Load("CarAnim");
+        Boot("CarAnim");
         Assert.Equal(5, CarAnim.SignalValue);
         float z = Position("DemoCar").z;
         Run("wait 4");
@@ -407,7 +406,7 @@ public class RaceTests : GameTest
     public void Levels_raise_the_traffic_cap_until_it_passes_the_most_for_the_difficulty(int difficulty, int[] caps)
     {
         GlobalDefinitions.Difficulty = difficulty;
-        Load("mainScene");
+        Boot("mainScene");
         var cap = typeof(ResourcesLoad).GetField("intDifficulty_MaxCarsPerLane", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
         ResourcesLoad loader = Find("GameScripts").GetComponent<ResourcesLoad>();
         for (int level = 1; level <= caps.Length; level++)

@@ -19,10 +19,9 @@ public class ScoreTests : GameTest
 
     static void Submit(string name, float score)
     {
-        Boot();
         HighScoreStore1.playerName = name;
         TimerControlScript.score = score;
-        Load("HighScore2");
+        Boot("HighScore2");
     }
 
     [Fact]
@@ -102,9 +101,8 @@ public class ScoreTests : GameTest
     [InlineData("Maximilian", "Maximilian")]
     public void Keyboard_name_entry_names_the_score_then_shows_the_table(string typed, string stored)
     {
-        Boot();
         TimerControlScript.score = 100;
-        Load("HighScore");
+        Boot("HighScore");
         Run("type " + typed, "wait 0.1");
         Assert.Equal(stored, HighScoreStore1.playerName);
         Assert.Equal("HighScore2", Engine.SceneName);
@@ -114,7 +112,6 @@ public class ScoreTests : GameTest
     [Fact]
     public void The_race_name_prompt_keeps_fifteen_characters_and_cancel_closes_it()
     {
-        Boot();
         Race();
         TimerControlScript.seconds = 1;
         Run("wait 0.1", "tap 290 340", "type Alexander The Great Esquire");
