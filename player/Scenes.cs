@@ -81,6 +81,15 @@ public static class Scenes
         return go;
     }
 
+    // The clips of a driven car: the wheels turn, a jump, and the hit by an obstacle or traffic.
+    static void CarClips(GameObject car)
+    {
+        Animation clips = Add<Animation>(car);
+        clips.AddClip("wheel", 1, true);
+        clips.AddClip("jump", 1);
+        clips.AddClip("obstacle", 1.5f);
+    }
+
     static void MainMenu()
     {
         GameObject menu = Audio("MainMenu");
@@ -135,10 +144,7 @@ public static class Scenes
         GameObject carObject = Audio("Car");
         carObject.transform.position = new Vector3(0, -1.17f, 0);
         carObject.tag = "Car";
-        Animation clips = Add<Animation>(carObject);
-        clips.AddClip("wheel", 1, true);
-        clips.AddClip("jump", 1);
-        clips.AddClip("obstacle", 1.5f);
+        CarClips(carObject);
         Box(carObject, 4, 10, 20);
         Add<Rigidbody>(carObject);
         Obj("MainCamera", 0, 10, -30, carObject);
@@ -277,10 +283,7 @@ public static class Scenes
         GameObject demo = Audio("DemoCar");
         demo.transform.position = new Vector3(0, -0.8f, 1150);
         Shaped(Obj("DemoCarBody", 0, 0, 0, demo), "car_player");
-        Animation clips = Add<Animation>(demo);
-        clips.AddClip("wheel", 1, true);
-        clips.AddClip("jump", 1);
-        clips.AddClip("obstacle", 1.5f);
+        CarClips(demo);
         Box(demo, 4, 10, 20);
         Add<CarAnim>(demo).carCrush = Engine.MakePrefab(Shaped(Obj("DemoCarCrush"), "car_crushed_blue"));
     }
