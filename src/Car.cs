@@ -396,8 +396,9 @@ public class Car : MonoBehaviour
 				{
 					GameObject.Find("jumpsound").GetComponent<AudioSource>().Play();
 				}
-				// Forward motion stops while jumping. The wheel animation resumes after 1 s
-				// through RoadColliwithCar.
+				// FixedUpdate sets motorInput from IncreaseMotSpeed1 again on its next step, so the
+				// car keeps its speed over the jump. The wheel animation resumes after 1 s through
+				// RoadColliwithCar.
 				motorInput = 0f;
 				GetComponent<Animation>().Play("jump");
 				AnimatedTextureUV.stopGroundAni = 0;
@@ -409,8 +410,8 @@ public class Car : MonoBehaviour
 		if (showLogo.playControl == "buttons" && !GlobalDefinitions.goCar.GetComponent<Animation>().IsPlaying("obstacle"))
 		{
 			// The band [-3.9, 4.1] counts as the centre lane, [-13, -4.1] as the left lane and [4,
-			// 13] as the right lane. Each branch starts one repeating lane slide and cancels any
-			// that would compete with it.
+			// 13] as the right lane. Each branch starts one repeating lane slide and cancels the
+			// others, putting their counters back to where a slide starts.
 			if (!(transform.position.x < -3.9f) && !(transform.position.x > 4.1f) && RuntimeServices.EqualityOperator(leftBut, 1))
 			{
 				if (showLogo.soundOnOff == 1)
@@ -433,7 +434,11 @@ public class Car : MonoBehaviour
 				// 18 ticks, or about 0.18 s, apart from frame rate limits.
 				InvokeRepeating("leftmove", (float)num, 0.01f);
 				CancelInvoke("rightmove");
+				posright = 0f;
 				CancelInvoke("moveleft");
+				pos_LeftToRight = -8f;
+				CancelInvoke("moveright");
+				pos_RightToLeft = 8f;
 				CancelInvoke("ControlXPosition");
 				leftBut = 0;
 				rightBut = 0;
@@ -458,8 +463,11 @@ public class Car : MonoBehaviour
 				}
 				InvokeRepeating("rightmove", (float)num2, 0.01f);
 				CancelInvoke("leftmove");
+				posleft = 0f;
 				CancelInvoke("moveleft");
+				pos_LeftToRight = -8f;
 				CancelInvoke("moveright");
+				pos_RightToLeft = 8f;
 				CancelInvoke("ControlXPosition");
 				leftBut = 0;
 				rightBut = 0;
@@ -484,8 +492,11 @@ public class Car : MonoBehaviour
 				}
 				InvokeRepeating("moveleft", (float)num3, 0.01f);
 				CancelInvoke("leftmove");
+				posleft = 0f;
 				CancelInvoke("rightmove");
+				posright = 0f;
 				CancelInvoke("moveright");
+				pos_RightToLeft = 8f;
 				CancelInvoke("ControlXPosition");
 				leftBut = 0;
 				rightBut = 0;
@@ -510,8 +521,11 @@ public class Car : MonoBehaviour
 				}
 				InvokeRepeating("moveright", (float)num3, 0.01f);
 				CancelInvoke("leftmove");
+				posleft = 0f;
 				CancelInvoke("rightmove");
+				posright = 0f;
 				CancelInvoke("moveleft");
+				pos_LeftToRight = -8f;
 				CancelInvoke("ControlXPosition");
 				leftBut = 0;
 				rightBut = 0;

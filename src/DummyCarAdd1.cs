@@ -9,6 +9,9 @@ public class DummyCarAdd1 : MonoBehaviour
 {
     public Transform CarCrushSound;
     private string tagCollider;
+    // Set once this car is taken off its lane count: Destroy waits for the end of the frame, so
+    // the frame's later fixed steps and hits can reach the car again.
+    private bool removed;
 
     public virtual void FixedUpdate()
     {
@@ -32,7 +35,9 @@ public class DummyCarAdd1 : MonoBehaviour
         {
 
             Destroy(gameObject);
-            ResourcesLoad.arrCount_CarsPerLane[1] = ResourcesLoad.arrCount_CarsPerLane[1] - 1;
+            if (!removed)
+                ResourcesLoad.arrCount_CarsPerLane[1] = ResourcesLoad.arrCount_CarsPerLane[1] - 1;
+            removed = true;
         }
 
 
@@ -64,7 +69,9 @@ public class DummyCarAdd1 : MonoBehaviour
             GlobalDefinitions.CrushBonus();
 
             Destroy(gameObject);
-            ResourcesLoad.arrCount_CarsPerLane[1] = ResourcesLoad.arrCount_CarsPerLane[1] - 1;
+            if (!removed)
+                ResourcesLoad.arrCount_CarsPerLane[1] = ResourcesLoad.arrCount_CarsPerLane[1] - 1;
+            removed = true;
         }
         else
         if ((tagCollider == "Obstacle"))
@@ -85,7 +92,9 @@ public class DummyCarAdd1 : MonoBehaviour
 
                 rigidbody.sleepVelocity = 0.1f;
                 Destroy(gameObject);
-                ResourcesLoad.arrCount_CarsPerLane[1] = ResourcesLoad.arrCount_CarsPerLane[1] - 1;
+                if (!removed)
+                    ResourcesLoad.arrCount_CarsPerLane[1] = ResourcesLoad.arrCount_CarsPerLane[1] - 1;
+                removed = true;
             }
             
 

@@ -9,6 +9,9 @@ public class DummyCarAdd2 : MonoBehaviour
 {
     public Transform CarCrushSound;
     private string tagCollider;
+    // Set once this car is taken off its lane count: Destroy waits for the end of the frame, so
+    // the frame's later fixed steps and hits can reach the car again.
+    private bool removed;
 
     public virtual void FixedUpdate()
     {
@@ -29,7 +32,9 @@ public class DummyCarAdd2 : MonoBehaviour
         {
 
             Destroy(gameObject);
-            ResourcesLoad.arrCount_CarsPerLane[0] = ResourcesLoad.arrCount_CarsPerLane[0] - 1;
+            if (!removed)
+                ResourcesLoad.arrCount_CarsPerLane[0] = ResourcesLoad.arrCount_CarsPerLane[0] - 1;
+            removed = true;
         }
 
 
@@ -62,7 +67,9 @@ public class DummyCarAdd2 : MonoBehaviour
             GlobalDefinitions.CrushBonus();
 
             Destroy(gameObject);
-            ResourcesLoad.arrCount_CarsPerLane[0] = ResourcesLoad.arrCount_CarsPerLane[0] - 1;
+            if (!removed)
+                ResourcesLoad.arrCount_CarsPerLane[0] = ResourcesLoad.arrCount_CarsPerLane[0] - 1;
+            removed = true;
         }
         else
         if ((tagCollider == "Obstacle"))
@@ -83,7 +90,9 @@ public class DummyCarAdd2 : MonoBehaviour
 
                 rigidbody.sleepVelocity = 0.1f;
                 Destroy(gameObject);
-                ResourcesLoad.arrCount_CarsPerLane[0] = ResourcesLoad.arrCount_CarsPerLane[0] - 1;
+                if (!removed)
+                    ResourcesLoad.arrCount_CarsPerLane[0] = ResourcesLoad.arrCount_CarsPerLane[0] - 1;
+                removed = true;
 
             }
         }

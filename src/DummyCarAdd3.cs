@@ -10,6 +10,9 @@ public class DummyCarAdd3 : MonoBehaviour
 {
     public Transform CarCrushSound;
     private string tagCollider;
+    // Set once this car is taken off its lane count: Destroy waits for the end of the frame, so
+    // the frame's later fixed steps, hits and the delayed removal can reach the car again.
+    private bool removed;
 
     public virtual void FixedUpdate()
     {
@@ -30,7 +33,9 @@ public class DummyCarAdd3 : MonoBehaviour
         {
 
             Destroy(gameObject);
-            ResourcesLoad.arrCount_CarsPerLane[2] = ResourcesLoad.arrCount_CarsPerLane[2] - 1;
+            if (!removed)
+                ResourcesLoad.arrCount_CarsPerLane[2] = ResourcesLoad.arrCount_CarsPerLane[2] - 1;
+            removed = true;
         }
 
         if (!((transform.position.y < 3)))
@@ -64,7 +69,9 @@ public class DummyCarAdd3 : MonoBehaviour
             GlobalDefinitions.CrushBonus();
 
             Destroy(gameObject);
-            ResourcesLoad.arrCount_CarsPerLane[2] = ResourcesLoad.arrCount_CarsPerLane[2] - 1;
+            if (!removed)
+                ResourcesLoad.arrCount_CarsPerLane[2] = ResourcesLoad.arrCount_CarsPerLane[2] - 1;
+            removed = true;
         }
         else
         if ((tagCollider == "Obstacle"))
@@ -86,7 +93,9 @@ public class DummyCarAdd3 : MonoBehaviour
                 // Removal waits 0.1 seconds here, unlike the other lanes, which remove at once.
                 yield return new WaitForSeconds(0.1f);
                 Destroy(gameObject);
-                ResourcesLoad.arrCount_CarsPerLane[2] = ResourcesLoad.arrCount_CarsPerLane[2] - 1;
+                if (!removed)
+                    ResourcesLoad.arrCount_CarsPerLane[2] = ResourcesLoad.arrCount_CarsPerLane[2] - 1;
+                removed = true;
             }
         }
     }

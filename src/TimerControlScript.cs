@@ -187,11 +187,11 @@ else
 {
 // Time only runs down while timeStop holds the boxed int 1; object.Equals compares the boxed
 // values, so a boxed float 1 or a bool here would never count down.
-if(object.Equals(timeStop, 1))
+if(object.Equals(timeStop, 1) && Event.current.type == EventType.Repaint)
 {
-// Runs once per OnGUI event, which can be several times a frame, so the real drain rate depends on
-// how many GUI events occur; the halving slows it accordingly.
-seconds -= Time.deltaTime / 2;
+// OnGUI runs once per GUI event, several times a frame; the clock drains on the repaint event
+// alone, once a frame, however many events occur.
+seconds -= Time.deltaTime;
 }
 if((seconds < 11) && (seconds > 0))
 {
@@ -547,7 +547,10 @@ Car.IncreaseMotSpeed1 /= 2;
 public virtual  IEnumerator PlayPauseAni ( float fltWait  ) 
 {
 yield return new WaitForSeconds(fltWait);
+if(pauseVar == 1)
+{
 Time.timeScale=((float)0);
+}
 }
 public virtual  void  Update (  ) 
 {
@@ -621,8 +624,8 @@ audio.Play();
 Car.StopJump=1;
 AnimatedTextureUV.stopGroundAni=0;
 pauseVar=0;
-// Resuming restores timeScale directly, so a pending PlayPauseAni from a quick pause-resume can
-// still freeze the game afterwards.
+// Resuming restores timeScale directly; a PlayPauseAni still pending from a quick pause-resume
+// then finds pauseVar 0 and leaves time running.
 Time.timeScale=1;
 }
 }

@@ -12,20 +12,20 @@ public class mileStoneAdd : MonoBehaviour {
 		{
 			Object.Destroy(gameObject);
 		}
-		// Runs every frame after the destroy check, so these rotation components are rewritten
+		// Runs every frame after the destroy check, so these rotation angles are rewritten
 		// each frame.
 		int numRotationX = 0;
-		Quaternion qTemp5 = transform.rotation;
+		Vector3 qTemp5 = transform.eulerAngles;
 		qTemp5.x = numRotationX;
-		transform.rotation = qTemp5;
+		transform.eulerAngles = qTemp5;
 		int numRotationY = 180;
-		Quaternion qTemp6 = transform.rotation;
+		Vector3 qTemp6 = transform.eulerAngles;
 		qTemp6.y = numRotationY;
-		transform.rotation = qTemp6;
+		transform.eulerAngles = qTemp6;
 		int numRotationZ = 0;
-		Quaternion qTemp7 = transform.rotation;
+		Vector3 qTemp7 = transform.eulerAngles;
 		qTemp7.z = numRotationZ;
-		transform.rotation = qTemp7;
+		transform.eulerAngles = qTemp7;
 	}
 	public virtual void Main() {
 	}

@@ -147,7 +147,20 @@ namespace UnityEngine
             set => localRotation = parentTransform == null ? value.normalized : Quaternion.Inverse(parentTransform.rotation) * value.normalized;
         }
 
-        public Vector3 eulerAngles { set => rotation = Quaternion.Euler(value.x, value.y, value.z); }
+        // Angles in degrees, read back in the order that Quaternion.Euler builds them.
+        public Vector3 eulerAngles
+        {
+            get
+            {
+                Quaternion q = rotation;
+                const float degrees = 180f / MathF.PI;
+                return new Vector3(
+                    MathF.Asin(Math.Clamp(2 * (q.w * q.x - q.y * q.z), -1f, 1f)) * degrees,
+                    MathF.Atan2(2 * (q.x * q.z + q.w * q.y), 1 - 2 * (q.x * q.x + q.y * q.y)) * degrees,
+                    MathF.Atan2(2 * (q.x * q.y + q.w * q.z), 1 - 2 * (q.x * q.x + q.z * q.z)) * degrees);
+            }
+            set => rotation = Quaternion.Euler(value.x, value.y, value.z);
+        }
 
         public Vector3 forward => rotation * new Vector3(0, 0, 1);
 

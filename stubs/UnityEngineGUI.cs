@@ -1,7 +1,8 @@
 // Stand-in for Unity 3's immediate-mode GUI (UnityEngine.GUI, GUIStyle, GUISkin). Each frame OnGUI
-// runs once for a pending tap, once for layout and once for repaint. A button returns true only
-// in the tap pass, for the first button drawn that holds the tap; groups and windows shift the
-// coordinates. What the repaint pass draws is what the screen shows (Engine.Shown).
+// runs once for a pending tap, once for layout and once for repaint (Event.current.type tells
+// which). A button returns true only in the tap pass, for the first button drawn that holds the
+// tap; groups and windows shift the coordinates. What the repaint pass draws is what the screen
+// shows (Engine.Shown).
 using System;
 using System.Collections.Generic;
 
@@ -29,6 +30,18 @@ namespace UnityEngine
         public Rect rect;
 
         public override string ToString() => $"{kind} {rect}" + (text != "" ? $" \"{text.Replace("\n", "|")}\"" : "") + (style != "" ? $" [{style}]" : "");
+    }
+
+    public enum EventType { MouseDown, Layout, Repaint }
+
+    /// <summary>The GUI event that the current OnGUI pass handles.</summary>
+    public class Event
+    {
+        public EventType type;
+
+        public static Event current { get; private set; }
+
+        internal static void Set(EventType type) => current = new Event { type = type };
     }
 
     public static class GUI
@@ -62,6 +75,7 @@ namespace UnityEngine
         {
             tapPoint = tap;
             repaint = isRepaint;
+            Event.Set(tap.HasValue ? EventType.MouseDown : isRepaint ? EventType.Repaint : EventType.Layout);
             offsetX = offsetY = 0;
             groups.Clear();
             Engine.Broadcast("OnGUI");

@@ -2,8 +2,8 @@
 // the frame with its fixed steps, Invoke and coroutines on scaled time, Destroy and Instantiate,
 // box-collider overlaps and raycasts, and the static services (Time, Input, the iPhone keyboard,
 // PlayerPrefs in a text file, Resources). The host (the player, or a test) registers the scenes in
-// build order and drives frames through Engine. An object destroyed during the fixed steps is gone
-// before the next step; otherwise Destroy takes effect at the end of the frame.
+// build order and drives frames through Engine. As in Unity, Destroy takes effect at the end of the
+// frame, so an object destroyed in one fixed step still gets the frame's later steps.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -135,7 +135,6 @@ namespace UnityEngine
                 Time.deltaTime = FixedStep;
                 Broadcast("FixedUpdate");
                 CheckCollisions();
-                Flush();
             }
             Time.deltaTime = deltaTime;
             clock += deltaTime;
