@@ -51,7 +51,6 @@ namespace UnityEngine
         static readonly GUISkin defaultSkin = new GUISkin();
         static GUISkin currentSkin = defaultSkin;
         static Vector2? tapPoint;
-        static bool repaint;
         static float offsetX, offsetY;
         static readonly Stack<Vector2> groups = new Stack<Vector2>();
         static List<Drawn> drawing = new List<Drawn>();
@@ -64,18 +63,17 @@ namespace UnityEngine
         internal static List<Drawn> Draw(Vector2? tap)
         {
             if (tap.HasValue)
-                Pass(tap, false);
-            Pass(null, false);
+                Pass(tap, EventType.MouseDown);
+            Pass(null, EventType.Layout);
             drawing = new List<Drawn>();
-            Pass(null, true);
+            Pass(null, EventType.Repaint);
             return drawing;
         }
 
-        static void Pass(Vector2? tap, bool isRepaint)
+        static void Pass(Vector2? tap, EventType type)
         {
             tapPoint = tap;
-            repaint = isRepaint;
-            Event.Set(tap.HasValue ? EventType.MouseDown : isRepaint ? EventType.Repaint : EventType.Layout);
+            Event.Set(type);
             offsetX = offsetY = 0;
             groups.Clear();
             Engine.Broadcast("OnGUI");
@@ -85,7 +83,7 @@ namespace UnityEngine
 
         static void Record(string kind, Rect r, string text, GUIStyle style)
         {
-            if (repaint)
+            if (Event.current.type == EventType.Repaint)
                 drawing.Add(new Drawn { kind = kind, rect = Place(r), text = text ?? "", style = style?.name ?? "" });
         }
 
