@@ -146,14 +146,12 @@ public class Car : MonoBehaviour
 			IncreaseMotSpeed1 = 0.4f;
 		}
 		motorInput = IncreaseMotSpeed1;
-		int num = 0;
 		// Forward motion adds motorInput per fixed step, not per second, so speed depends on the
 		// physics timestep.
-		float num2 = transform.position.z + motorInput;
 		Vector3 position = transform.position;
-		float num3 = position.z = num2;
+		position.z = transform.position.z + motorInput;
 		transform.position = position;
-		if (showLogo.playControl == "acceleration" && !GlobalDefinitions.goCar.GetComponent<Animation>().IsPlaying("obstacle") && !((float)TimerControlScript.seconds < 1f))
+		if (showLogo.playControl == "acceleration" && !GlobalDefinitions.goCar.GetComponent<Animation>().IsPlaying("obstacle") && !(TimerControlScript.seconds < 1f))
 		{
 			if (Input.deviceOrientation == DeviceOrientation.LandscapeLeft)
 			{
@@ -173,7 +171,7 @@ public class Car : MonoBehaviour
 			{
 				intCarMovingDir = CarMovingDir.MovingLeft;
 			}
-			else if (acc > 0.2f && GlobalDefinitions.intCarPos != 9)
+			else if (acc > 0.2f && GlobalDefinitions.intCarPos != GlobalDefinitions.CarPos_Right)
 			{
 				intCarMovingDir = CarMovingDir.MovingRight;
 			}
@@ -191,31 +189,29 @@ public class Car : MonoBehaviour
 				tempTime += Time.deltaTime;
 				switch (GlobalDefinitions.intCarPos)
 				{
-				case 9:
+				case GlobalDefinitions.CarPos_Right:
 				{
 					// The lerp factor reaches 1 after 0.25 s at speed 4, so a full lane change
 					// takes about a quarter second. The tolerance check ends it as soon as x is
 					// within 0.1 of the target.
-					float num19 = Mathf.Lerp(9f, 0f, tempTime * TrackChangeSpeed);
 					Vector3 position5 = transform.position;
-					float num21 = position5.x = num19;
-					Vector3 position6 = (transform.position = position5);
-					if (transform.position.x < 0f + tolerance)
+					position5.x = Mathf.Lerp(GlobalDefinitions.CarPos_Right, GlobalDefinitions.CarPos_Middle, tempTime * TrackChangeSpeed);
+					transform.position = position5;
+					if (transform.position.x < GlobalDefinitions.CarPos_Middle + tolerance)
 					{
-						GlobalDefinitions.intCarPos = 0;
+						GlobalDefinitions.intCarPos = GlobalDefinitions.CarPos_Middle;
 						intCarMovingDir = CarMovingDir.Steady;
 						tempTime = 0f;
 						blnSoundPlayed = false;
 					}
 					break;
 				}
-				case 0:
+				case GlobalDefinitions.CarPos_Middle:
 				{
-					float num22 = Mathf.Lerp(0f, GlobalDefinitions.CarPos_Left, tempTime * TrackChangeSpeed);
 					Vector3 position7 = transform.position;
-					float num24 = position7.x = num22;
-					Vector3 position8 = (transform.position = position7);
-					if (transform.position.x < (float)GlobalDefinitions.CarPos_Left + tolerance)
+					position7.x = Mathf.Lerp(GlobalDefinitions.CarPos_Middle, GlobalDefinitions.CarPos_Left, tempTime * TrackChangeSpeed);
+					transform.position = position7;
+					if (transform.position.x < GlobalDefinitions.CarPos_Left + tolerance)
 					{
 						GlobalDefinitions.intCarPos = GlobalDefinitions.CarPos_Left;
 						intCarMovingDir = CarMovingDir.Steady;
@@ -237,27 +233,25 @@ public class Car : MonoBehaviour
 				tempTime += Time.deltaTime;
 				if (GlobalDefinitions.intCarPos == GlobalDefinitions.CarPos_Left)
 				{
-					float num14 = Mathf.Lerp(GlobalDefinitions.CarPos_Left, 0f, tempTime * TrackChangeSpeed);
 					Vector3 position2 = transform.position;
-					float num16 = position2.x = num14;
-					Vector3 position3 = (transform.position = position2);
-					if (transform.position.x > 0f - tolerance)
+					position2.x = Mathf.Lerp(GlobalDefinitions.CarPos_Left, GlobalDefinitions.CarPos_Middle, tempTime * TrackChangeSpeed);
+					transform.position = position2;
+					if (transform.position.x > GlobalDefinitions.CarPos_Middle - tolerance)
 					{
-						GlobalDefinitions.intCarPos = 0;
+						GlobalDefinitions.intCarPos = GlobalDefinitions.CarPos_Middle;
 						intCarMovingDir = CarMovingDir.Steady;
 						tempTime = 0f;
 						blnSoundPlayed = false;
 					}
 				}
-				else if (GlobalDefinitions.intCarPos == 0)
+				else if (GlobalDefinitions.intCarPos == GlobalDefinitions.CarPos_Middle)
 				{
-					float num17 = Mathf.Lerp(0f, 9f, tempTime * TrackChangeSpeed);
 					Vector3 position4 = transform.position;
-					float num18 = position4.x = num17;
-					Vector3 position5 = (transform.position = position4);
-					if (transform.position.x > 9f - tolerance)
+					position4.x = Mathf.Lerp(GlobalDefinitions.CarPos_Middle, GlobalDefinitions.CarPos_Right, tempTime * TrackChangeSpeed);
+					transform.position = position4;
+					if (transform.position.x > GlobalDefinitions.CarPos_Right - tolerance)
 					{
-						GlobalDefinitions.intCarPos = 9;
+						GlobalDefinitions.intCarPos = GlobalDefinitions.CarPos_Right;
 						intCarMovingDir = CarMovingDir.Steady;
 						tempTime = 0f;
 						blnSoundPlayed = false;
@@ -279,18 +273,16 @@ public class Car : MonoBehaviour
 			}
 			if (transform.position.x >= 9f)
 			{
-				num = 9;
 				Vector3 position9 = transform.position;
-				float num25 = position9.x = num;
-				Vector3 position10 = (transform.position = position9);
+				position9.x = GlobalDefinitions.CarPos_Right;
+				transform.position = position9;
 				transform.eulerAngles = Vector3.zero;
 			}
 			else if (transform.position.x <= -9f)
 			{
-				num = -9;
 				Vector3 position11 = transform.position;
-				float num26 = position11.x = num;
-				Vector3 position12 = (transform.position = position11);
+				position11.x = GlobalDefinitions.CarPos_Left;
+				transform.position = position11;
 				transform.eulerAngles = Vector3.zero;
 			}
 		}
@@ -335,7 +327,7 @@ public class Car : MonoBehaviour
 			Time.timeScale = 1f;
 			mahi1 = 1f;
 		}
-		if (!((float)TimerControlScript.seconds < 1f) && showLogo.playControl == "buttons" && RuntimeServices.EqualityOperator(LeftRightButPlay, 1))
+		if (!(TimerControlScript.seconds < 1f) && showLogo.playControl == "buttons" && RuntimeServices.EqualityOperator(LeftRightButPlay, 1))
 		{
 			if (GUI.Button(btnLeft, string.Empty, LeftUI))
 			{
@@ -369,12 +361,9 @@ public class Car : MonoBehaviour
 			return;
 		}
 		int num = 0;
-		int num2 = 0;
-		int num3 = 0;
-		float x = transform.position.x;
 		Vector3 position = MainCarShadow1.position;
-		float num4 = position.x = x;
-		Vector3 position2 = (MainCarShadow1.position = position);
+		position.x = transform.position.x;
+		MainCarShadow1.position = position;
 		if (showLogo.soundOnOff == 1 && TimerControlScript.pauseVar == 0 && (bool)goBgSound.GetComponent<AudioSource>() && !goBgSound.GetComponent<AudioSource>().isPlaying)
 		{
 			goBgSound.GetComponent<AudioSource>().Play();
@@ -383,7 +372,7 @@ public class Car : MonoBehaviour
 		{
 			goMainCarSound.GetComponent<AudioSource>().Play();
 		}
-		if (!((float)TimerControlScript.seconds < 1f) && GlobalDefinitions.intDistLeftWithFuel > 0 && Input.touchCount > 0)
+		if (!(TimerControlScript.seconds < 1f) && GlobalDefinitions.intDistLeftWithFuel > 0 && Input.touchCount > 0)
 		{
 			tch = Input.GetTouch(0);
 			pos.x = tch.position.x;
@@ -417,22 +406,19 @@ public class Car : MonoBehaviour
 				if (showLogo.soundOnOff == 1)
 				{
 					UnityEngine.Object.Instantiate(carShift, new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
-					float x2 = transform.position.x;
 					Vector3 position3 = carShift.position;
-					float num6 = position3.x = x2;
-					Vector3 position4 = (carShift.position = position3);
-					float y = transform.position.y;
+					position3.x = transform.position.x;
+					carShift.position = position3;
 					Vector3 position5 = carShift.position;
-					float num8 = position5.y = y;
-					Vector3 position6 = (carShift.position = position5);
-					float z = transform.position.z;
+					position5.y = transform.position.y;
+					carShift.position = position5;
 					Vector3 position7 = carShift.position;
-					float num10 = position7.z = z;
-					Vector3 position8 = (carShift.position = position7);
+					position7.z = transform.position.z;
+					carShift.position = position7;
 				}
 				// The slide runs every 0.01 s, moving 0.5 units per tick, so a 9-unit move takes
 				// 18 ticks, or about 0.18 s, apart from frame rate limits.
-				InvokeRepeating("leftmove", (float)num, 0.01f);
+				InvokeRepeating("leftmove", 0f, 0.01f);
 				CancelInvoke("rightmove");
 				posright = 0f;
 				CancelInvoke("moveleft");
@@ -448,20 +434,17 @@ public class Car : MonoBehaviour
 				if (showLogo.soundOnOff == 1)
 				{
 					UnityEngine.Object.Instantiate(carShift, new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
-					float x3 = transform.position.x;
 					Vector3 position9 = carShift.position;
-					float num14 = position9.x = x3;
-					Vector3 position10 = (carShift.position = position9);
-					float y2 = transform.position.y;
+					position9.x = transform.position.x;
+					carShift.position = position9;
 					Vector3 position11 = carShift.position;
-					float num16 = position11.y = y2;
-					Vector3 position12 = (carShift.position = position11);
-					float z2 = transform.position.z;
+					position11.y = transform.position.y;
+					carShift.position = position11;
 					Vector3 position13 = carShift.position;
-					float num18 = position13.z = z2;
-					Vector3 position14 = (carShift.position = position13);
+					position13.z = transform.position.z;
+					carShift.position = position13;
 				}
-				InvokeRepeating("rightmove", (float)num2, 0.01f);
+				InvokeRepeating("rightmove", 0f, 0.01f);
 				CancelInvoke("leftmove");
 				posleft = 0f;
 				CancelInvoke("moveleft");
@@ -477,20 +460,17 @@ public class Car : MonoBehaviour
 				if (showLogo.soundOnOff == 1)
 				{
 					UnityEngine.Object.Instantiate(carShift, new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
-					float x4 = transform.position.x;
 					Vector3 position15 = carShift.position;
-					float num20 = position15.x = x4;
-					Vector3 position16 = (carShift.position = position15);
-					float y3 = transform.position.y;
+					position15.x = transform.position.x;
+					carShift.position = position15;
 					Vector3 position17 = carShift.position;
-					float num22 = position17.y = y3;
-					Vector3 position18 = (carShift.position = position17);
-					float z3 = transform.position.z;
+					position17.y = transform.position.y;
+					carShift.position = position17;
 					Vector3 position19 = carShift.position;
-					float num24 = position19.z = z3;
-					Vector3 position20 = (carShift.position = position19);
+					position19.z = transform.position.z;
+					carShift.position = position19;
 				}
-				InvokeRepeating("moveleft", (float)num3, 0.01f);
+				InvokeRepeating("moveleft", 0f, 0.01f);
 				CancelInvoke("leftmove");
 				posleft = 0f;
 				CancelInvoke("rightmove");
@@ -506,20 +486,17 @@ public class Car : MonoBehaviour
 				if (showLogo.soundOnOff == 1)
 				{
 					UnityEngine.Object.Instantiate(carShift, new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
-					float x5 = transform.position.x;
 					Vector3 position21 = carShift.position;
-					float num26 = position21.x = x5;
-					Vector3 position22 = (carShift.position = position21);
-					float y4 = transform.position.y;
+					position21.x = transform.position.x;
+					carShift.position = position21;
 					Vector3 position23 = carShift.position;
-					float num28 = position23.y = y4;
-					Vector3 position24 = (carShift.position = position23);
-					float z4 = transform.position.z;
+					position23.y = transform.position.y;
+					carShift.position = position23;
 					Vector3 position25 = carShift.position;
-					float num30 = position25.z = z4;
-					Vector3 position26 = (carShift.position = position25);
+					position25.z = transform.position.z;
+					carShift.position = position25;
 				}
-				InvokeRepeating("moveright", (float)num3, 0.01f);
+				InvokeRepeating("moveright", 0f, 0.01f);
 				CancelInvoke("leftmove");
 				posleft = 0f;
 				CancelInvoke("rightmove");
@@ -535,33 +512,29 @@ public class Car : MonoBehaviour
 			// effect.
 			if (!(transform.position.x < -3.9f) && !(transform.position.x > 4.1f))
 			{
-				int num32 = 0;
 				Vector3 position27 = transform.position;
-				float num33 = position27.x = num32;
-				Vector3 position28 = (transform.position = position27);
+				position27.x = GlobalDefinitions.CarPos_Middle;
+				transform.position = position27;
 			}
 			else if (!(transform.position.x < -25f) && !(transform.position.x > -4.1f))
 			{
-				int num36 = -9;
 				Vector3 position31 = transform.position;
-				float num37 = position31.x = num36;
-				Vector3 position32 = (transform.position = position31);
+				position31.x = GlobalDefinitions.CarPos_Left;
+				transform.position = position31;
 			}
 			else if (!(transform.position.x < 4f) && !(transform.position.x > 25f))
 			{
-				int num38 = 9;
 				Vector3 position33 = transform.position;
-				float num39 = position33.x = num38;
-				Vector3 position34 = (transform.position = position33);
+				position33.x = GlobalDefinitions.CarPos_Right;
+				transform.position = position33;
 			}
 		}
 		// Any height of 4 or more is reset to -1.17. This keeps the car from staying raised.
 		if (!(transform.position.y < 4f))
 		{
-			float num40 = -1.17f;
 			Vector3 position35 = transform.position;
-			float num41 = position35.y = num40;
-			Vector3 position36 = (transform.position = position35);
+			position35.y = -1.17f;
+			transform.position = position35;
 		}
 		GlobalDefinitions.intDistLeftWithFuel = Mathf.FloorToInt(GlobalDefinitions.goFuelEmptyMileStone.transform.position.z - GlobalDefinitions.goCar.transform.position.z);
 		// The spawn is gated on goFuelCan being unset, so at most one fuel can exists at a time. A
@@ -574,21 +547,15 @@ public class Car : MonoBehaviour
 			num = 0;
 			if (GlobalDefinitions.intCarPos != GlobalDefinitions.CarPos_Left)
 			{
-				int[] array = arrFuelPos;
-				int num42 = num++;
-				array[num42] = GlobalDefinitions.CarPos_Left;
+				arrFuelPos[num++] = GlobalDefinitions.CarPos_Left;
 			}
-			if (GlobalDefinitions.intCarPos != 0)
+			if (GlobalDefinitions.intCarPos != GlobalDefinitions.CarPos_Middle)
 			{
-				int[] array2 = arrFuelPos;
-				int num43 = num++;
-				array2[num43] = 0;
+				arrFuelPos[num++] = GlobalDefinitions.CarPos_Middle;
 			}
-			if (GlobalDefinitions.intCarPos != 9)
+			if (GlobalDefinitions.intCarPos != GlobalDefinitions.CarPos_Right)
 			{
-				int[] array3 = arrFuelPos;
-				int num44 = num++;
-				array3[num44] = 9;
+				arrFuelPos[num++] = GlobalDefinitions.CarPos_Right;
 			}
 			// Random.value lies in [0,1], so rounding gives index 0 or 1. The can lands in one of
 			// the two lanes the car is not in, 700 units ahead and raised 4 units, and faces
@@ -604,10 +571,9 @@ public class Car : MonoBehaviour
 		{
 			// This gives a sawtooth from 0 to just under 2 that repeats every second. Writing it
 			// into the gauge's z makes the low-fuel indicator flicker.
-			float num45 = Time.time * 2f % 2f;
 			Vector3 position37 = goFuelRed.transform.position;
-			float num46 = position37.z = num45;
-			Vector3 position38 = (goFuelRed.transform.position = position37);
+			position37.z = Time.time * 2f % 2f;
+			goFuelRed.transform.position = position37;
 		}
 	}
 
@@ -629,10 +595,9 @@ public class Car : MonoBehaviour
 		pos_jump = -3f;
 		mahi = false;
 		TimerControlScript.pauseVar = 0;
-		int x = 0;
 		Vector3 position = transform.position;
-		float num = position.x = x;
-		Vector3 position2 = (transform.position = position);
+		position.x = GlobalDefinitions.CarPos_Middle;
+		transform.position = position;
 		mahi1 = 0f;
 		energyLevel = 1.2f;
 		StopAcceleration = 0;
@@ -697,21 +662,18 @@ public class Car : MonoBehaviour
 		// posleft counts from 0 to -9. It is reset on arrival, so the next slide starts from the
 		// centre again.
 		posleft -= 0.5f;
-		float x = transform.position.x;
 		Vector3 position = MainCarShadow1.position;
-		float num = position.x = x;
-		Vector3 position2 = (MainCarShadow1.position = position);
-		float x2 = posleft;
+		position.x = transform.position.x;
+		MainCarShadow1.position = position;
 		Vector3 position3 = transform.position;
-		float num2 = position3.x = x2;
-		Vector3 position4 = (transform.position = position3);
+		position3.x = posleft;
+		transform.position = position3;
 		if (transform.position.x <= -9f)
 		{
 			posleft = 0f;
-			int num3 = -9;
 			Vector3 position5 = transform.position;
-			float num4 = position5.x = num3;
-			Vector3 position6 = (transform.position = position5);
+			position5.x = GlobalDefinitions.CarPos_Left;
+			transform.position = position5;
 			transform.eulerAngles = new Vector3(0f, 0f, 0f);
 			CancelInvoke("leftmove");
 		}
@@ -720,21 +682,18 @@ public class Car : MonoBehaviour
 	public virtual void rightmove()
 	{
 		posright += 0.5f;
-		float x = transform.position.x;
 		Vector3 position = MainCarShadow1.position;
-		float num = position.x = x;
-		Vector3 position2 = (MainCarShadow1.position = position);
-		float x2 = posright;
+		position.x = transform.position.x;
+		MainCarShadow1.position = position;
 		Vector3 position3 = transform.position;
-		float num2 = position3.x = x2;
-		Vector3 position4 = (transform.position = position3);
+		position3.x = posright;
+		transform.position = position3;
 		if (transform.position.x >= 9f)
 		{
 			posright = 0f;
-			int num3 = 9;
 			Vector3 position5 = transform.position;
-			float num4 = position5.x = num3;
-			Vector3 position6 = (transform.position = position5);
+			position5.x = GlobalDefinitions.CarPos_Right;
+			transform.position = position5;
 			transform.eulerAngles = new Vector3(0f, 0f, 0f);
 			CancelInvoke("rightmove");
 		}
@@ -745,21 +704,18 @@ public class Car : MonoBehaviour
 		// This slide goes from the left lane back to the centre. It starts at -8, not -9, so the
 		// first tick lands at -7.5.
 		pos_LeftToRight += 0.5f;
-		float x = transform.position.x;
 		Vector3 position = MainCarShadow1.position;
-		float num = position.x = x;
-		Vector3 position2 = (MainCarShadow1.position = position);
-		float x2 = pos_LeftToRight;
+		position.x = transform.position.x;
+		MainCarShadow1.position = position;
 		Vector3 position3 = transform.position;
-		float num2 = position3.x = x2;
-		Vector3 position4 = (transform.position = position3);
+		position3.x = pos_LeftToRight;
+		transform.position = position3;
 		if (transform.position.x >= 0f)
 		{
 			pos_LeftToRight = -8f;
-			int num3 = 0;
 			Vector3 position5 = transform.position;
-			float num4 = position5.x = num3;
-			Vector3 position6 = (transform.position = position5);
+			position5.x = GlobalDefinitions.CarPos_Middle;
+			transform.position = position5;
 			transform.eulerAngles = new Vector3(0f, 0f, 0f);
 			CancelInvoke("moveleft");
 		}
@@ -770,22 +726,19 @@ public class Car : MonoBehaviour
 		// This slide mirrors moveleft, going from the right lane back to the centre. It starts at
 		// 8, so the first tick lands at 7.5.
 		pos_RightToLeft -= 0.5f;
-		float x = transform.position.x;
 		Vector3 position = MainCarShadow1.position;
-		float num = position.x = x;
-		Vector3 position2 = (MainCarShadow1.position = position);
-		float x2 = pos_RightToLeft;
+		position.x = transform.position.x;
+		MainCarShadow1.position = position;
 		Vector3 position3 = transform.position;
-		float num2 = position3.x = x2;
-		Vector3 position4 = (transform.position = position3);
+		position3.x = pos_RightToLeft;
+		transform.position = position3;
 		if (transform.position.x <= 0f)
 		{
 			pos_RightToLeft = 8f;
 			transform.eulerAngles = new Vector3(0f, 0f, 0f);
-			int num3 = 0;
 			Vector3 position5 = transform.position;
-			float num4 = position5.x = num3;
-			Vector3 position6 = (transform.position = position5);
+			position5.x = GlobalDefinitions.CarPos_Middle;
+			transform.position = position5;
 			CancelInvoke("moveright");
 		}
 	}
@@ -815,24 +768,21 @@ public class Car : MonoBehaviour
 			// ControlXPosition.
 			if (!(transform.position.x < -3.9f) && !(transform.position.x > 4.1f))
 			{
-				int x = 0;
 				Vector3 position = transform.position;
-				float num = position.x = x;
-				Vector3 position2 = (transform.position = position);
+				position.x = GlobalDefinitions.CarPos_Middle;
+				transform.position = position;
 			}
 			else if (!(transform.position.x < -13f) && !(transform.position.x > -4.1f))
 			{
-				int num3 = -9;
 				Vector3 position5 = transform.position;
-				float num4 = position5.x = num3;
-				Vector3 position6 = (transform.position = position5);
+				position5.x = GlobalDefinitions.CarPos_Left;
+				transform.position = position5;
 			}
 			else if (!(transform.position.x < 4f) && !(transform.position.x > 13f))
 			{
-				int num5 = 9;
 				Vector3 position7 = transform.position;
-				float num6 = position7.x = num5;
-				Vector3 position8 = (transform.position = position7);
+				position7.x = GlobalDefinitions.CarPos_Right;
+				transform.position = position7;
 			}
 		}
 	}
@@ -853,10 +803,9 @@ public class Car : MonoBehaviour
 		{
 			if (!(transform.position.x > 4.1f))
 			{
-				int x = 0;
 				Vector3 position = transform.position;
-				float num = position.x = x;
-				Vector3 position2 = (transform.position = position);
+				position.x = GlobalDefinitions.CarPos_Middle;
+				transform.position = position;
 				return;
 			}
 		}
@@ -864,10 +813,9 @@ public class Car : MonoBehaviour
 		{
 			if (!(transform.position.x > -4.1f))
 			{
-				int num3 = -9;
 				Vector3 position5 = transform.position;
-				float num4 = position5.x = num3;
-				Vector3 position6 = (transform.position = position5);
+				position5.x = GlobalDefinitions.CarPos_Left;
+				transform.position = position5;
 				return;
 			}
 		}
@@ -875,10 +823,9 @@ public class Car : MonoBehaviour
 		{
 			if (!(transform.position.x > 13f))
 			{
-				int num5 = 9;
 				Vector3 position7 = transform.position;
-				float num6 = position7.x = num5;
-				Vector3 position8 = (transform.position = position7);
+				position7.x = GlobalDefinitions.CarPos_Right;
+				transform.position = position7;
 			}
 		}
 	}
