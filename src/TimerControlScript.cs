@@ -79,15 +79,13 @@ public virtual  void  Awake (  )
 }
 public virtual  void  Start (  ) 
 {
-int chk_thumb=0;
-GameObject goSound=((GameObject)GameObject.Find("ScriptingObject"));
-Component ccs=((Component)goSound.GetComponent("callcs"));
-dashBoard=((GameObject)GameObject.Find("DashBoard"));
-goDisableAll=((GameObject)GameObject.Find("guiDisabled"));
-int waight;
-float al=((float)0);
+GameObject goSound=GameObject.Find("ScriptingObject");
+Component ccs=goSound.GetComponent("callcs");
+dashBoard=GameObject.Find("DashBoard");
+goDisableAll=GameObject.Find("guiDisabled");
+int halfScreenWidth;
 Color alpha=goDisableAll.guiTexture.color;
-alpha.a=al;
+alpha.a=0;
 goDisableAll.guiTexture.color=alpha;
 score=0;
 timeStop=0;
@@ -113,17 +111,17 @@ SoundOffBut.SetActiveRecursively(false);
 SoundOnBut.SetActiveRecursively(true);
 }
 }
-goGuiPlayPause=((GameObject)GameObject.Find("guiPlayPause"));
-goSpeedUp=((GameObject)GameObject.Find("guiSpeedUp"));
-goGuiEnergyBar=((GameObject)GameObject.Find("guiEnergyBar"));
-goFuelGreen=((GameObject)GameObject.Find("fuel_green"));
-waight=((int)((double)Screen.width / (double)2));
-float x=((float)(waight - goGuiEnergyBar.guiTexture.pixelInset.width / (double)2));
+goGuiPlayPause=GameObject.Find("guiPlayPause");
+goSpeedUp=GameObject.Find("guiSpeedUp");
+goGuiEnergyBar=GameObject.Find("guiEnergyBar");
+goFuelGreen=GameObject.Find("fuel_green");
+halfScreenWidth=Screen.width / 2;
+float x=halfScreenWidth - goGuiEnergyBar.guiTexture.pixelInset.width / 2;
 Rect energyInset=goGuiEnergyBar.guiTexture.pixelInset;
 energyInset.x=x;
 goGuiEnergyBar.guiTexture.pixelInset=energyInset;
 // Centres a 96-pixel-wide rectangle at the bottom 45 pixels of the screen.
-rectButton0=new Rect((int)((double)Screen.width / (double)2) - 48, Screen.height - 45, 96, Screen.height - (goGuiPlayPause.guiTexture.pixelInset.y - 10));
+rectButton0=new Rect(Screen.width / 2 - 48, Screen.height - 45, 96, Screen.height - (goGuiPlayPause.guiTexture.pixelInset.y - 10));
 Car.btnLeft=new Rect(0, 96, 100, 209);
 Car.btnRight=new Rect(800 - Car.btnLeft.width, Car.btnLeft.y, Car.btnLeft.width, Car.btnLeft.height);
 Car.rectJump0=new Rect(0, 0, 800, Car.btnLeft.y);
@@ -140,8 +138,8 @@ else
 {
 Car.blnAcceleration=false;
 }
-GlobalDefinitions.intTotalCrushBonus=((int)((double)chk_thumb));
-GlobalDefinitions.intTimeDisplay=((int)((double)chk_thumb));
+GlobalDefinitions.intTotalCrushBonus=0;
+GlobalDefinitions.intTimeDisplay=0;
 rectSubmitGUI=new Rect(100, 60, 500, 500);
 float statusX=(Screen.width - gamestatus.guiTexture.pixelInset.width) / 2;
 Rect statusInset=gamestatus.guiTexture.pixelInset;
@@ -152,36 +150,35 @@ gamestatus.active=false;
 }
 public virtual  void  OnGUI (  ) 
 {
-int chk_thumb=0;
 GUI.Label(new Rect(0, (-3), 800, 82), string.Empty, AdvertiseDisply);
 if(isMenuClicked == true)
 {
-float alpha=0.300000011920929f;
+float alpha=0.3f;
 Color disableColor=goDisableAll.guiTexture.color;
 disableColor.a=alpha;
 goDisableAll.guiTexture.color=disableColor;
-GUI.skin=(GUISkin)thisMetalGUISkin;
-GUI.Window(chk_thumb, rectGCMsg, (GUI.WindowFunction)showAlert, string.Empty, GUI.skin.GetStyle("window"));
-GUI.FocusWindow(chk_thumb);
+GUI.skin=thisMetalGUISkin;
+GUI.Window(0, rectGCMsg, showAlert, string.Empty, GUI.skin.GetStyle("window"));
+GUI.FocusWindow(0);
 }
 else
 {
 if(isSubmit == true)
 {
-float alpha1=0.300000011920929f;
+float alpha1=0.3f;
 Color disableColor1=goDisableAll.guiTexture.color;
 disableColor1.a=alpha1;
 goDisableAll.guiTexture.color=disableColor1;
-GUI.skin=(GUISkin)thisMetalGUISkin;
-GUI.Window(chk_thumb, rectGCMsg, (GUI.WindowFunction)showPrompt, string.Empty, GUI.skin.GetStyle("window"));
-GUI.FocusWindow(chk_thumb);
+GUI.skin=thisMetalGUISkin;
+GUI.Window(0, rectGCMsg, showPrompt, string.Empty, GUI.skin.GetStyle("window"));
+GUI.FocusWindow(0);
 }
 else
 {
 if(isLoading == true)
 {
-GUI.Window(chk_thumb, rectLoading, (GUI.WindowFunction)showLoading, string.Empty, GUI.skin.GetStyle("window"));
-GUI.FocusWindow(chk_thumb);
+GUI.Window(0, rectLoading, showLoading, string.Empty, GUI.skin.GetStyle("window"));
+GUI.FocusWindow(0);
 }
 else
 {
@@ -199,7 +196,7 @@ GUI.Label(new Rect(297, 32, 200, 133), hurryup);
 }
 // Shows only the seconds part of the remaining time, e.g. 125.7 gives 125 - 2*60 = 5, displayed as
 // "05"; minutes are never shown.
-GlobalDefinitions.intTimeDisplay=((int)((double)Mathf.Floor(seconds - Mathf.Floor(seconds / 60) * 60)));
+GlobalDefinitions.intTimeDisplay=(int)Mathf.Floor(seconds - Mathf.Floor(seconds / 60) * 60);
 if(GlobalDefinitions.intTimeDisplay < 10)
 {
 GUI.Label(rectTime, "0" + GlobalDefinitions.intTimeDisplay, mainmenuStyel2);
@@ -210,12 +207,12 @@ GUI.Label(rectTime, string.Empty + GlobalDefinitions.intTimeDisplay, mainmenuSty
 }
 // Score is camera depth over 100 plus the crush bonus, e.g. z = 250000 with bonus 300 gives 2800;
 // it is recomputed every GUI event, so it falls if the camera moves back.
-score=((float)((double)GlobalDefinitions.goMainCamera.transform.position.z / 100) + (int)((double)GlobalDefinitions.intTotalCrushBonus));
-GlobalDefinitions.intDistance=((int)((double)Mathf.Floor(SphereAdd.DistOfCar)));
-GUI.Label(rectDist, ((int)((double)GlobalDefinitions.intDistance)) + " M", mainmenuStyel2);
+score=GlobalDefinitions.goMainCamera.transform.position.z / 100 + GlobalDefinitions.intTotalCrushBonus;
+GlobalDefinitions.intDistance=(int)Mathf.Floor(SphereAdd.DistOfCar);
+GUI.Label(rectDist, GlobalDefinitions.intDistance + " M", mainmenuStyel2);
 GUI.Label(rectLevel, "" + Mathf.Floor(Levels), mainmenuStyel2);
 // Pads to nine characters so the score stays right-aligned; anything at or below 1 shows as 0.
-GUI.Label(rectScore, string.Format("{0,9}", (object)(score > 1 ? Mathf.Floor(score) : 0)), mainmenuStyel2);
+GUI.Label(rectScore, string.Format("{0,9}", score > 1 ? Mathf.Floor(score) : 0), mainmenuStyel2);
 // The milestones form an else-if chain, so at most one tier is awarded per GUI event; a jump past
 // several thresholds unlocks them on successive events. Each flag is set even when the player is
 // not logged in, so a missed unlock is never retried this race.
@@ -360,13 +357,13 @@ if(((seconds <= 1) && (! GlobalDefinitions.goCar.animation.IsPlaying("obstacle")
 {
 // Destroying the audio components, not just stopping them, means the engine and background sound
 // cannot resume in this scene.
-UnityEngine.Object.Destroy((UnityEngine.Object)Car.goBgSound.audio);
-UnityEngine.Object.Destroy((UnityEngine.Object)Car.goMainCarSound.audio);
-seconds=((float)0);
+UnityEngine.Object.Destroy(Car.goBgSound.audio);
+UnityEngine.Object.Destroy(Car.goMainCarSound.audio);
+seconds=0;
 AnimatedTextureUV.stopGroundAni=1;
 // timeScale 0 freezes physics and animations but OnGUI still runs, so the game-over buttons stay
 // usable.
-Time.timeScale=((float)0);
+Time.timeScale=0;
 if(GUI.Button(rectSubmit, string.Empty, string.Empty) == true)
 {
 if(showLogo.soundOnOff == 1)
@@ -400,13 +397,12 @@ gamestatus.active=false;
 // animations.
 if((GlobalDefinitions.intDistLeftWithFuel <= 0 && ! GlobalDefinitions.goCar.animation.IsPlaying("obstacle") && ! GlobalDefinitions.goCar.animation.IsPlaying("jump")))
 {
-int fuelAlpha=chk_thumb;
 Color alpha2=goFuelGreen.guiTexture.color;
-alpha2.a=fuelAlpha;
+alpha2.a=0;
 goFuelGreen.guiTexture.color=alpha2;
-UnityEngine.Object.Destroy((UnityEngine.Object)Car.goBgSound.audio);
-UnityEngine.Object.Destroy((UnityEngine.Object)Car.goMainCarSound.audio);
-Time.timeScale=((float)0);
+UnityEngine.Object.Destroy(Car.goBgSound.audio);
+UnityEngine.Object.Destroy(Car.goMainCarSound.audio);
+Time.timeScale=0;
 AnimatedTextureUV.stopGroundAni=1;
 if(GUI.Button(rectSubmit, string.Empty, string.Empty) == true)
 {
@@ -439,7 +435,7 @@ else
 // guiFuel.
 if(GlobalDefinitions.intCurrentFuelIndex >= 0)
 {
-goGuiEnergyBar.guiTexture.texture=(Texture)guiFuel[GlobalDefinitions.intCurrentFuelIndex];
+goGuiEnergyBar.guiTexture.texture=guiFuel[GlobalDefinitions.intCurrentFuelIndex];
 gamestatus.active=false;
 }
 // pauseVar 0 means running and 1 means paused; the same button rectangle toggles between them.
@@ -489,11 +485,11 @@ soundOnOffBut=0;
 if((object.Equals(soundOnOffBut, 0)) && (GUI.Button(rectSound, string.Empty, string.Empty) == true))
 {
 showLogo.soundOnOff=0;
-((Car.goBgSound.audio)).Stop();
-((Car.goMainCarSound.audio)).Stop();
-UnityEngine.Object.Destroy((UnityEngine.Object)((GameObject)GameObject.Find("CarHitFerariSound(Clone)")));
-UnityEngine.Object.Destroy((UnityEngine.Object)((GameObject)GameObject.Find("CarShiftSound(Clone)")));
-UnityEngine.Object.Destroy((UnityEngine.Object)((GameObject)GameObject.Find("ObsSound(Clone)")));
+Car.goBgSound.audio.Stop();
+Car.goMainCarSound.audio.Stop();
+UnityEngine.Object.Destroy(GameObject.Find("CarHitFerariSound(Clone)"));
+UnityEngine.Object.Destroy(GameObject.Find("CarShiftSound(Clone)"));
+UnityEngine.Object.Destroy(GameObject.Find("ObsSound(Clone)"));
 SoundOffBut.SetActiveRecursively(false);
 SoundOnBut.SetActiveRecursively(true);
 soundOnOffBut=1;
@@ -549,7 +545,7 @@ public virtual  IEnumerator PlayPauseAni ( float fltWait  )
 yield return new WaitForSeconds(fltWait);
 if(pauseVar == 1)
 {
-Time.timeScale=((float)0);
+Time.timeScale=0;
 }
 }
 public virtual  void  Update (  ) 
@@ -565,9 +561,8 @@ if(GUI.Button(rectOk, "Yes") == true)
 {
 isMenuClicked=false;
 isLoading=true;
-float alpha=((float)0);
 Color alpha1=goDisableAll.guiTexture.color;
-alpha1.a=alpha;
+alpha1.a=0;
 goDisableAll.guiTexture.color=alpha1;
 Application.LoadLevel("showlogo");
 }
@@ -576,9 +571,8 @@ else
 if(GUI.Button(new Rect(rectOk.x + 160, rectOk.y, rectOk.width, rectOk.height), "No") == true)
 {
 isMenuClicked=false;
-float alpha2=((float)0);
 Color alpha3=goDisableAll.guiTexture.color;
-alpha3.a=alpha2;
+alpha3.a=0;
 goDisableAll.guiTexture.color=alpha3;
 gamePause(false);
 }
@@ -597,19 +591,19 @@ if(showLogo.soundOnOff == 1)
 {
 audio.Play();
 }
-((Car.goBgSound.audio)).Stop();
-((Car.goMainCarSound.audio)).Stop();
+Car.goBgSound.audio.Stop();
+Car.goMainCarSound.audio.Stop();
 // Removes the one-shot sound clones by their instantiated names; Find returns only one match each,
 // so duplicates survive.
-UnityEngine.Object.Destroy((UnityEngine.Object)((GameObject)GameObject.Find("CarHitFerariSound(Clone)")));
-UnityEngine.Object.Destroy((UnityEngine.Object)((GameObject)GameObject.Find("CarShiftSound(Clone)")));
-UnityEngine.Object.Destroy((UnityEngine.Object)((GameObject)GameObject.Find("ObsSound(Clone)")));
+UnityEngine.Object.Destroy(GameObject.Find("CarHitFerariSound(Clone)"));
+UnityEngine.Object.Destroy(GameObject.Find("CarShiftSound(Clone)"));
+UnityEngine.Object.Destroy(GameObject.Find("ObsSound(Clone)"));
 Car.StopJump=0;
 AnimatedTextureUV.stopGroundAni=1;
 pauseVar=1;
 // Time is frozen by the coroutine, not here; pauseVar is set at once so the buttons switch
 // immediately.
-StartCoroutine(PlayPauseAni(0.0829999968409538f));
+StartCoroutine(PlayPauseAni(0.083f));
 }
 else
 {
@@ -640,16 +634,15 @@ Rect rectPlayerText=new Rect(120, 20, rectGCMsg.width - 20, 50);
 Rect rectOk=new Rect(50, 125, 150, 60);
 GUI.Label(rectPlayerText, "\nPlease enter your name", subtitle);
 GUI.SetNextControlName("MyTextField");
-playerName=((string)GUI.TextField(new Rect(105, 80, 200, 50), playerName, 15));
+playerName=GUI.TextField(new Rect(105, 80, 200, 50), playerName, 15);
 if(GUI.Button(rectOk, "Ok", GUI.skin.GetStyle("button")) == true)
 {
 isSubmit=false;
 isLoading=true;
 // An empty name is stored as "Unknown"; a name of only spaces is kept as typed.
-HighScoreStore1.playerName=(!((string)playerName == string.Empty)) ? playerName : "Unknown";
-float alpha=((float)0);
+HighScoreStore1.playerName=(!(playerName == string.Empty)) ? playerName : "Unknown";
 Color alpha1=goDisableAll.guiTexture.color;
-alpha1.a=alpha;
+alpha1.a=0;
 goDisableAll.guiTexture.color=alpha1;
 Application.LoadLevel("HighScore2");
 }
@@ -658,9 +651,8 @@ else
 if(GUI.Button(new Rect(rectOk.x + 160, rectOk.y, rectOk.width, rectOk.height), "Cancel") == true)
 {
 isSubmit=false;
-float alpha2=((float)0);
 Color alpha3=goDisableAll.guiTexture.color;
-alpha3.a=alpha2;
+alpha3.a=0;
 goDisableAll.guiTexture.color=alpha3;
 }
 }
