@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 
 /// <summary>
 /// Main menu behaviour: draws invisible IMGUI buttons over GUITexture art, fading panels in and out
@@ -74,9 +73,9 @@ public class showLogo : UnityEngine.MonoBehaviour
 			"callcs"
 		}, typeof(UnityEngine.MonoBehaviour));
 		// Starts the online leaderboard sign-in at menu load only when no user is logged in yet.
-		if (!Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.Invoke(GlobalDefinitions.callClass, "isUserLoggedIn", System.Linq.Enumerable.ToArray<object>(System.Linq.Enumerable.Empty<object>()))))
+		if (!Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.Invoke(GlobalDefinitions.callClass, "isUserLoggedIn", new object[0])))
 		{
-			UnityScript.Lang.UnityRuntimeServices.Invoke(GlobalDefinitions.callClass, "initOF", System.Linq.Enumerable.ToArray<object>(System.Linq.Enumerable.Empty<object>()), typeof(UnityEngine.MonoBehaviour));
+			UnityScript.Lang.UnityRuntimeServices.Invoke(GlobalDefinitions.callClass, "initOF", new object[0], typeof(UnityEngine.MonoBehaviour));
 		}
 		this.counterPlus = 1;
 		this.activeButton = null;
@@ -170,8 +169,7 @@ public class showLogo : UnityEngine.MonoBehaviour
 		{
 			// Difficulty 0, 1, 2 map to x offsets 30, 115, 197; any other value leaves the
 			// highlight where it was.
-			int RuntimeServices_TempSwitch_0 = GlobalDefinitions.Difficulty;
-			if (RuntimeServices_TempSwitch_0 == 0)
+			if (GlobalDefinitions.Difficulty == 0)
 			{
 				float x5 = this.goGlowControlAcc.guiTexture.pixelInset.x + 30;
 				UnityEngine.Rect pixelInset9 = this.goGlowDifficulty.guiTexture.pixelInset;
@@ -180,7 +178,7 @@ public class showLogo : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				if (RuntimeServices_TempSwitch_0 == 1)
+				if (GlobalDefinitions.Difficulty == 1)
 				{
 					float x6 = this.goGlowControlAcc.guiTexture.pixelInset.x + 115;
 					UnityEngine.Rect pixelInset10 = this.goGlowDifficulty.guiTexture.pixelInset;
@@ -189,7 +187,7 @@ public class showLogo : UnityEngine.MonoBehaviour
 				}
 				else
 				{
-					if (RuntimeServices_TempSwitch_0 == 2)
+					if (GlobalDefinitions.Difficulty == 2)
 					{
 						float x7 = this.goGlowControlAcc.guiTexture.pixelInset.x + 197;
 						UnityEngine.Rect pixelInset11 = this.goGlowDifficulty.guiTexture.pixelInset;
@@ -204,15 +202,14 @@ public class showLogo : UnityEngine.MonoBehaviour
 		pixelInset12.y = y5;
 		this.goGlowDifficulty.guiTexture.pixelInset = pixelInset12;
 		{
-			string RuntimeServices_TempSwitch_1 = showLogo.playControl;
-			if (RuntimeServices_TempSwitch_1 == "acceleration")
+			if (showLogo.playControl == "acceleration")
 			{
 				this.goGlowControlAcc.active = true;
 				this.goGlowControlBtn.active = false;
 			}
 			else
 			{
-				if (RuntimeServices_TempSwitch_1 == "buttons")
+				if (showLogo.playControl == "buttons")
 				{
 					this.goGlowControlAcc.active = false;
 					this.goGlowControlBtn.active = true;
@@ -220,8 +217,7 @@ public class showLogo : UnityEngine.MonoBehaviour
 			}
 		}
 		{
-			int RuntimeServices_TempSwitch_2 = showLogo.soundOnOff;
-			if (RuntimeServices_TempSwitch_2 == 1)
+			if (showLogo.soundOnOff == 1)
 			{
 				// Deactivating the music object also stops the Update loop from restarting it,
 				// since its audio is no longer playing.
@@ -231,7 +227,7 @@ public class showLogo : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				if (RuntimeServices_TempSwitch_2 == 0)
+				if (showLogo.soundOnOff == 0)
 				{
 					this.BackGroundSound.SetActiveRecursively(false);
 					this.goGlowSoundOn.active = false;
@@ -455,13 +451,13 @@ public class showLogo : UnityEngine.MonoBehaviour
 								this.audio.Play();
 							}
 							// Opens the leaderboard when logged in, otherwise starts the sign-in.
-							if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.Invoke(GlobalDefinitions.callClass, "isUserLoggedIn", System.Linq.Enumerable.ToArray<object>(System.Linq.Enumerable.Empty<object>()))))
+							if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.Invoke(GlobalDefinitions.callClass, "isUserLoggedIn", new object[0])))
 							{
-								UnityScript.Lang.UnityRuntimeServices.Invoke(GlobalDefinitions.callClass, "showOF", System.Linq.Enumerable.ToArray<object>(System.Linq.Enumerable.Empty<object>()), typeof(UnityEngine.MonoBehaviour));
+								UnityScript.Lang.UnityRuntimeServices.Invoke(GlobalDefinitions.callClass, "showOF", new object[0], typeof(UnityEngine.MonoBehaviour));
 							}
 							else
 							{
-								UnityScript.Lang.UnityRuntimeServices.Invoke(GlobalDefinitions.callClass, "initOF", System.Linq.Enumerable.ToArray<object>(System.Linq.Enumerable.Empty<object>()), typeof(UnityEngine.MonoBehaviour));
+								UnityScript.Lang.UnityRuntimeServices.Invoke(GlobalDefinitions.callClass, "initOF", new object[0], typeof(UnityEngine.MonoBehaviour));
 							}
 						}
 					}
@@ -492,22 +488,21 @@ public class showLogo : UnityEngine.MonoBehaviour
 	public virtual void displayStatus(SettingsFlags toDoFlag)
 	{
 		{
-			SettingsFlags RuntimeServices_TempSwitch_3 = toDoFlag;
-			if (RuntimeServices_TempSwitch_3 == SettingsFlags.Closed || RuntimeServices_TempSwitch_3 == SettingsFlags.TScore_Closed || RuntimeServices_TempSwitch_3 == SettingsFlags.Help_Closed)
+			if (toDoFlag == SettingsFlags.Closed || toDoFlag == SettingsFlags.TScore_Closed || toDoFlag == SettingsFlags.Help_Closed)
 			{
 				this.dispSettings(false);
 				this.dispTScore(false);
 			}
 			else
 			{
-				if (RuntimeServices_TempSwitch_3 == SettingsFlags.Opened)
+				if (toDoFlag == SettingsFlags.Opened)
 				{
 					this.dispSettings(true);
 					this.dispTScore(false);
 				}
 				else
 				{
-					if (RuntimeServices_TempSwitch_3 == SettingsFlags.TScore_Opened)
+					if (toDoFlag == SettingsFlags.TScore_Opened)
 					{
 						this.dispSettings(false);
 						this.dispTScore(true);
