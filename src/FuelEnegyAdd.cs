@@ -80,14 +80,14 @@ public class FuelEnegyAdd : MonoBehaviour
 	public virtual void chkCarCollision()
 	{
 		this.ray = new Ray(base.transform.position, base.transform.forward);
-		Debug.DrawRay(this.ray.origin, base.transform.forward * (float)checked(Car.IncreaseMotSpeed1 + 100), Color.white);
+		Debug.DrawRay(this.ray.origin, base.transform.forward * (Car.IncreaseMotSpeed1 + 100), Color.white);
 		int rayLength;
 		checked
 		{
 			// checked: a huge speed value throws instead of wrapping to a negative ray length.
 			rayLength = (int)(Car.IncreaseMotSpeed1 + 100);
 		}
-		if (Physics.Raycast(this.ray, out this.hit, (float)rayLength))
+		if (Physics.Raycast(this.ray, out this.hit, rayLength))
 		{
 			if (this.hit.collider.gameObject.tag == "Car")
 			{

@@ -58,8 +58,8 @@ public class HighScoreStore1 : MonoBehaviour
 		{
 			this.aPlayerNames = new string[10];
 			this.aPlayerScores = new int[10];
-			this.rectGCMsg = new Rect((float)((Screen.width - 400) / 2), (float)((Screen.height - 200) / 2), (float)400, (float)200);
-			this.rectLoading = new Rect((float)-4, (float)-20, (float)810, (float)520);
+			this.rectGCMsg = new Rect((Screen.width - 400) / 2, (Screen.height - 200) / 2, 400, 200);
+			this.rectLoading = new Rect(-4, -20, 810, 520);
 		}
 	}
 
@@ -256,9 +256,9 @@ public class HighScoreStore1 : MonoBehaviour
 		else
 		{
 			GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, Vector3.one);
-			GUI.Label(new Rect((float)140, 147.5f, (float)300, (float)220), HighScoreStore1.stringToShow1, this.ToptenFont1);
-			GUI.Label(new Rect((float)400, 147.5f, (float)300, (float)220), HighScoreStore1.stringToShow2, this.ToptenFont1);
-			if (GUI.Button(new Rect((float)540, (float)235, (float)70, (float)70), string.Empty, string.Empty))
+			GUI.Label(new Rect(140, 147.5f, 300, 220), HighScoreStore1.stringToShow1, this.ToptenFont1);
+			GUI.Label(new Rect(400, 147.5f, 300, 220), HighScoreStore1.stringToShow2, this.ToptenFont1);
+			if (GUI.Button(new Rect(540, 235, 70, 70), string.Empty, string.Empty))
 			{
 				if (showLogo.soundOnOff == 1)
 				{
@@ -275,7 +275,7 @@ public class HighScoreStore1 : MonoBehaviour
 					UnityScript.Lang.UnityRuntimeServices.Invoke(GlobalDefinitions.callClass, "showOF", new object[0], typeof(MonoBehaviour));
 				}
 			}
-			if (GUI.Button(new Rect((float)150, (float)360, (float)160, (float)50), string.Empty, string.Empty))
+			if (GUI.Button(new Rect(150, 360, 160, 50), string.Empty, string.Empty))
 			{
 				if (showLogo.soundOnOff == 1)
 				{
@@ -287,7 +287,7 @@ public class HighScoreStore1 : MonoBehaviour
 					this.isClear = true;
 				}
 			}
-			if (GUI.Button(new Rect((float)320, (float)360, (float)160, (float)50), string.Empty, string.Empty))
+			if (GUI.Button(new Rect(320, 360, 160, 50), string.Empty, string.Empty))
 			{
 				if (showLogo.soundOnOff == 1)
 				{
@@ -295,7 +295,7 @@ public class HighScoreStore1 : MonoBehaviour
 				}
 				Application.LoadLevel("mainScene");
 			}
-			if (GUI.Button(new Rect((float)490, (float)360, (float)160, (float)50), string.Empty, string.Empty))
+			if (GUI.Button(new Rect(490, 360, 160, 50), string.Empty, string.Empty))
 			{
 				// Set before loading so the loading window draws for any frames left in this
 				// scene.
@@ -306,16 +306,16 @@ public class HighScoreStore1 : MonoBehaviour
 				}
 				Application.LoadLevel("showlogo");
 			}
-			GUI.Label(new Rect((float)0, (float)-3, (float)800, (float)82), string.Empty, this.AdvertiseDisply);
+			GUI.Label(new Rect(0, -3, 800, 82), string.Empty, this.AdvertiseDisply);
 		}
 	}
 
 	public virtual void showAlert(int windowId)
 	{
-		Rect titleRect = new Rect((float)150, (float)20, this.rectGCMsg.width - 20, (float)50);
-		Rect yesRect = new Rect((float)50, (float)125, (float)150, (float)60);
+		Rect titleRect = new Rect(150, 20, this.rectGCMsg.width - 20, 50);
+		Rect yesRect = new Rect(50, 125, 150, 60);
 		GUI.Label(titleRect, "\nAre you sure?", this.subtitle);
-		GUI.Label(new Rect((float)90, (float)50, this.rectGCMsg.width - 20, (float)50), "\nThis will delete all local scores.", this.subtitle);
+		GUI.Label(new Rect(90, 50, this.rectGCMsg.width - 20, 50), "\nThis will delete all local scores.", this.subtitle);
 		if (GUI.Button(yesRect, "Yes"))
 		{
 			if (PlayerPrefs.HasKey("leaderboard1"))
@@ -362,6 +362,6 @@ public class HighScoreStore1 : MonoBehaviour
 	public virtual void showLoading(int windowId)
 	{
 		// Centres the 379x72 image: (810 - 379) / 2 = 215.5 and (520 - 72) / 2 = 224.
-		GUI.Label(new Rect((this.rectLoading.width - (float)379) / 2, (this.rectLoading.height - (float)72) / 2, (float)379, (float)72), string.Empty, this.guiLoading);
+		GUI.Label(new Rect((this.rectLoading.width - 379) / 2, (this.rectLoading.height - 72) / 2, 379, 72), string.Empty, this.guiLoading);
 	}
 }

@@ -21,7 +21,7 @@ public class NextLevelMainMenu : MonoBehaviour
 		// auto-advance.
 		Time.timeScale = 1f;
 		// Goes to mainScene after 5 seconds unless skip is pressed first.
-		base.Invoke("nextLevel", (float)5);
+		base.Invoke("nextLevel", 5);
 		base.animation.Play("moveCamera");
 	}
 
@@ -36,7 +36,7 @@ public class NextLevelMainMenu : MonoBehaviour
 		{
 			int left = Screen.width - 320;
 			int top = Screen.height - 65;
-			Rect rect = new Rect((float)left, (float)top, (float)330, (float)59);
+			Rect rect = new Rect(left, top, 330, 59);
 			if (GUI.Button(rect, string.Empty, this.skipBut))
 			{
 				if (showLogo.soundOnOff == 1)
@@ -45,7 +45,7 @@ public class NextLevelMainMenu : MonoBehaviour
 				}
 				Application.LoadLevel("mainScene");
 			}
-			GUI.Label(new Rect((float)0, (float)-3, (float)800, (float)82), string.Empty, this.AdvertiseDisply);
+			GUI.Label(new Rect(0, -3, 800, 82), string.Empty, this.AdvertiseDisply);
 		}
 	}
 }
