@@ -95,15 +95,15 @@ public class CarAnim : MonoBehaviour
             if ((SignalValue <= 1))
             {
 
-                bgsoundPlay = (object)1;
+                bgsoundPlay = 1;
 
-                StopJump = (object)1;
+                StopJump = 1;
                 IncreaseMotSpeed1 = 0;
                 // Speed starts at 0 and rises 0.6 every quarter second until TopSpeed;
                 // IncreaseMotSpeed cancels itself at the cap.
                 InvokeRepeating("IncreaseMotSpeed", 0, 0.25F);
                 AnimatedTextureUV.stopGroundAni = 0;
-                LeftRightButPlay = (object)1;
+                LeftRightButPlay = 1;
                 TimerControlScript.timeStop = 1;
 
                 Time.timeScale = 1f;
@@ -125,8 +125,8 @@ public class CarAnim : MonoBehaviour
                     if (((TimerControlScript.pauseVar == 0)))
                     {
 
-                        leftBut = (object)1;
-                        rightBut = (object)0;
+                        leftBut = 1;
+                        rightBut = 0;
                     }
 
                 
@@ -135,8 +135,8 @@ public class CarAnim : MonoBehaviour
                     if (((TimerControlScript.pauseVar == 0)))
                     {
 
-                        leftBut = (object)0;
-                        rightBut = (object)1;
+                        leftBut = 0;
+                        rightBut = 1;
                     }
 
 
@@ -150,10 +150,9 @@ public class CarAnim : MonoBehaviour
             {
 
                 motorInput = 0;
-                motorInput = 0;
                 animation.Play("jump");
                 AnimatedTextureUV.stopGroundAni = 0;
-                StopJump = (object)0;
+                StopJump = 0;
                 // RoadColliwithCar is scheduled one second later to return to the wheel animation
                 // after the jump.
                 Invoke("ControlXPosition", 0);
@@ -234,15 +233,15 @@ public class CarAnim : MonoBehaviour
 
         mahi1 = 0;
         energyLevel = 1.2f;
-        StopAcceleration = (object)0;
-        StopJump = (object)1;
-        leftBut = (object)0;
-        rightBut = (object)0;
+        StopAcceleration = 0;
+        StopJump = 1;
+        leftBut = 0;
+        rightBut = 0;
         IncreaseMotSpeed1 = 0;
-        CarFalse = (object)0;
-        bgsoundPlay = (object)0;
-        LeftRightButPlay = (object)0;
-        toggle = (object)true;
+        CarFalse = 0;
+        bgsoundPlay = 0;
+        LeftRightButPlay = 0;
+        toggle = true;
         // Countdown starts at 6 and drops by 1 each second through DisplaySignal.
         SignalValue = 6;
         InvokeRepeating("DisplaySignal", 0, 1);
@@ -298,7 +297,7 @@ public class CarAnim : MonoBehaviour
             CancelInvoke("RoadColliwithCar");
             CarAnim.IncreaseMotSpeed1 = 1;
             animation.Play("obstacle");
-            CarAnim.CarFalse = (object)1;
+            CarAnim.CarFalse = 1;
             AnimatedTextureUV.stopGroundAni = 1;
             // Speed is held at 1 and the ground stops scrolling for the length of the crash
             // animation, then the ramp restarts more slowly, every half second.
@@ -307,7 +306,7 @@ public class CarAnim : MonoBehaviour
             CarAnimation();
             AnimatedTextureUV.stopGroundAni = 0;
             InvokeRepeating("IncreaseMotSpeed", 0, 0.5f);
-            CarFalse = (object)0;
+            CarFalse = 0;
 
             // Snaps to the nearest lane centre: x within -3.9 to 4.1 goes to 0, -13 to -4.1 goes
             // to -9, 4 to 13 goes to 9. The bands overlap, so they are checked in this order and
