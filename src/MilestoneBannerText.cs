@@ -13,8 +13,7 @@ public class MilestoneBannerText : MonoBehaviour
 
 	public virtual void Start()
 	{
-		Component component = base.transform;
-		this.t = (TextMesh)component.GetComponent(typeof(TextMesh));
+		this.t = (TextMesh)base.transform.GetComponent(typeof(TextMesh));
 		// Font materials are shared, so every text using this font turns green.
 		this.t.font.material.color = Color.green;
 		GameObject usernameText = GameObject.Find("UsernameText");

@@ -14,18 +14,15 @@ public class mileStoneAdd : MonoBehaviour {
 		}
 		// Runs every frame after the destroy check, so these rotation angles are rewritten
 		// each frame.
-		int numRotationX = 0;
-		Vector3 qTemp5 = transform.eulerAngles;
-		qTemp5.x = numRotationX;
-		transform.eulerAngles = qTemp5;
-		int numRotationY = 180;
-		Vector3 qTemp6 = transform.eulerAngles;
-		qTemp6.y = numRotationY;
-		transform.eulerAngles = qTemp6;
-		int numRotationZ = 0;
-		Vector3 qTemp7 = transform.eulerAngles;
-		qTemp7.z = numRotationZ;
-		transform.eulerAngles = qTemp7;
+		Vector3 anglesX = transform.eulerAngles;
+		anglesX.x = 0;
+		transform.eulerAngles = anglesX;
+		Vector3 anglesY = transform.eulerAngles;
+		anglesY.y = 180;
+		transform.eulerAngles = anglesY;
+		Vector3 anglesZ = transform.eulerAngles;
+		anglesZ.z = 0;
+		transform.eulerAngles = anglesZ;
 	}
 	public virtual void Main() {
 	}
