@@ -539,7 +539,7 @@ public class Car : MonoBehaviour
 		GlobalDefinitions.intDistLeftWithFuel = Mathf.FloorToInt(GlobalDefinitions.goFuelEmptyMileStone.transform.position.z - GlobalDefinitions.goCar.transform.position.z);
 		// The spawn is gated on goFuelCan being unset, so at most one fuel can exists at a time. A
 		// new one appears only after that reference is cleared or the object is destroyed.
-		if (GlobalDefinitions.intDistLeftWithFuel < 1200 && !GlobalDefinitions.goFuelCan)
+		if (GlobalDefinitions.intDistLeftWithFuel < GlobalDefinitions.intFuelAlertDistance && !GlobalDefinitions.goFuelCan)
 		{
 			// Exactly two of the three lane checks below pass, because intCarPos matches one lane,
 			// so the two-slot array is filled without overrun. This holds only if intCarPos is
@@ -560,7 +560,7 @@ public class Car : MonoBehaviour
 			// Random.value lies in [0,1], so rounding gives index 0 or 1. The can lands in one of
 			// the two lanes the car is not in, 700 units ahead and raised 4 units, and faces
 			// backwards.
-			GlobalDefinitions.goFuelCan = (GameObject)UnityEngine.Object.Instantiate(FuelEnergy, new Vector3(arrFuelPos[Mathf.RoundToInt(UnityEngine.Random.value)], transform.position.y + 4f, transform.position.z + 700f), Quaternion.Euler(0f, 180f, 0f));
+			GlobalDefinitions.goFuelCan = (GameObject)UnityEngine.Object.Instantiate(FuelEnergy, new Vector3(arrFuelPos[Mathf.RoundToInt(UnityEngine.Random.value)], transform.position.y + 4f, transform.position.z + GlobalDefinitions.intFuelCanPos), Quaternion.Euler(0f, 180f, 0f));
 		}
 		// Each fuel slot spans fltSingleDiv distance units, and the index is zero-based. For
 		// example, 250 units left with a divisor of 100 gives ceil(2.5) - 1 = 2, which is low

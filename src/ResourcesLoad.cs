@@ -112,8 +112,6 @@ public class ResourcesLoad : MonoBehaviour
 		
 		bndCar = GlobalDefinitions.goCar.collider;
 		
-		Transform swapTransform 	= GlobalDefinitions.goCar.transform;
-		Vector3 swapCarPos 			= GlobalDefinitions.goCar.transform.position;
 		
 		arrDifficulty_Obstacle[0	] = (1000);
 		arrDifficulty_Obstacle[1	] = (1200);
@@ -233,7 +231,7 @@ public class ResourcesLoad : MonoBehaviour
 		
 		// A time bonus appears only when 1 to 7 seconds are left, none exists yet, and none has
 		// been taken this level.
-		if(GlobalDefinitions.intTimeDisplay <= 7 && GlobalDefinitions.intTimeDisplay > 0 && GlobalDefinitions.intDistance > 5 && !GlobalDefinitions.goTimeGain && intTimeGainedAtLevel != TimerControlScript.Levels)
+		if(GlobalDefinitions.intTimeDisplay <= GlobalDefinitions.intTimeGainAlert && GlobalDefinitions.intTimeDisplay > 0 && GlobalDefinitions.intDistance > 5 && !GlobalDefinitions.goTimeGain && intTimeGainedAtLevel != TimerControlScript.Levels)
 		{
 			// Collects the two lanes the car is not in, so the bonus never spawns straight in
 			// front of it.
@@ -253,13 +251,13 @@ public class ResourcesLoad : MonoBehaviour
 				nCount++;	
 			}
 			
-			float zPos 							= GlobalDefinitions.goCar.transform.position.z + 1200;
+			float zPos 							= GlobalDefinitions.goCar.transform.position.z + GlobalDefinitions.intTimeGainPos;
 			// Random.value rounded gives index 0 or 1, one of the two free lanes. The bonus goes
 			// 1200 ahead but stays 1 unit before the checkpoint so it cannot spawn beyond it.
 			GlobalDefinitions.goTimeGain 		= (GameObject)Instantiate(Resources.Load("TimeGainContainer"),new Vector3(arrTimeGainPos[Mathf.RoundToInt(UnityEngine.Random.value)],GlobalDefinitions.goCar.transform.position.y + 4.3f,(zPos < GlobalDefinitions.goMileStone.transform.position.z)? zPos : GlobalDefinitions.goMileStone.transform.position.z - 1),Quaternion.Euler(0,0,0));
 			
 		}
-		else if(GlobalDefinitions.intTimeDisplay > 7 && GlobalDefinitions.goTimeGain){
+		else if(GlobalDefinitions.intTimeDisplay > GlobalDefinitions.intTimeGainAlert && GlobalDefinitions.goTimeGain){
 			Destroy(GlobalDefinitions.goTimeGain);
 		}
 		
@@ -280,7 +278,7 @@ public class ResourcesLoad : MonoBehaviour
 		
 		float zPos 			= GlobalDefinitions.goMainCamera.transform.position.z + arrDifficulty_DummyCar[TRACK_LEFT];
 		// The car lands between 1000 and 3000 units ahead of the camera in the left lane (x = -9).
-		Vector3 instObjPos 	= new Vector3 (-9,2.096214f,UnityEngine.Random.Range(zPos,zPos + 2000));
+		Vector3 instObjPos 	= new Vector3 (GlobalDefinitions.CarPos_Left,2.096214f,UnityEngine.Random.Range(zPos,zPos + 2000));
 		GameObject goDummyCar 		= Instantiate(DummyCar2,instObjPos,Quaternion.identity) as GameObject;
 		// Range up to Length - 0.1 and then Floor gives an index from 0 to Length - 1, each about
 		// equally likely.
@@ -294,7 +292,7 @@ public class ResourcesLoad : MonoBehaviour
 		if(arrCount_CarsPerLane[TRACK_MID] >= intDifficulty_MaxCarsPerLane) return;
 		
 		float zPos 			= GlobalDefinitions.goMainCamera.transform.position.z + arrDifficulty_DummyCar[TRACK_MID];
-		Vector3 instObjPos 	= new Vector3 (0,2.096214f,UnityEngine.Random.Range(zPos,zPos + 2000));
+		Vector3 instObjPos 	= new Vector3 (GlobalDefinitions.CarPos_Middle,2.096214f,UnityEngine.Random.Range(zPos,zPos + 2000));
 		GameObject goDummyCar 		= Instantiate(DummyCar1,instObjPos,Quaternion.identity) as GameObject;
 		goDummyCar.transform.Find(strOtherCar).renderer.material.mainTexture = carTextures[ (int)Mathf.Floor (UnityEngine.Random.Range(0,carTextures.Length - 0.1f))] ;
 
@@ -306,7 +304,7 @@ public class ResourcesLoad : MonoBehaviour
 		if(arrCount_CarsPerLane[TRACK_RIGHT] >= intDifficulty_MaxCarsPerLane) return;
 		
 		float zPos 			= GlobalDefinitions.goMainCamera.transform.position.z + arrDifficulty_DummyCar[TRACK_RIGHT];
-		Vector3 instObjPos 	= new Vector3 (9,2.096214f,UnityEngine.Random.Range(zPos,zPos + 2000));
+		Vector3 instObjPos 	= new Vector3 (GlobalDefinitions.CarPos_Right,2.096214f,UnityEngine.Random.Range(zPos,zPos + 2000));
 		GameObject goDummyCar 		= Instantiate(DummyCar3,instObjPos,Quaternion.identity) as GameObject;
 		goDummyCar.transform.Find(strOtherCar).renderer.material.mainTexture = carTextures[ (int)Mathf.Floor (UnityEngine.Random.Range(0,carTextures.Length-0.1f))] ;
 		

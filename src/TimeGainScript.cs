@@ -57,7 +57,7 @@ public class TimeGainScript : MonoBehaviour {
 						{
 							Instantiate(TimeBonusSound,new Vector3(transform.position.x,transform.position.y,transform.position.z),Quaternion.identity);
 						}
-						TimerControlScript.seconds += 5;
+						TimerControlScript.seconds += GlobalDefinitions.intTimeIncrement;
 						destroyTimeGainVessel();
 					}
 				}
