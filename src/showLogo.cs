@@ -278,9 +278,8 @@ public class showLogo : UnityEngine.MonoBehaviour
 					// Leaving help resets to page 1 and makes the menu art half visible again.
 					this.counterPlus = 1;
 					this.activeButton = null;
-					float alpha = 0.5F;
 					UnityEngine.Color color = this.goMenu.guiTexture.color;
-					color.a = alpha;
+					color.a = 0.5F;
 					this.goMenu.guiTexture.color = color;
 				}
 				// Next arrow is shown only below page 3 and back arrow only above page 1, keeping
@@ -470,9 +469,8 @@ public class showLogo : UnityEngine.MonoBehaviour
 					}
 					activeButton = "help";
 					// Hides the menu art fully while help pages cover the screen.
-					float alpha2 = 0;
 					UnityEngine.Color color2 = this.goMenu.guiTexture.color;
-					color2.a = alpha2;
+					color2.a = 0;
 					this.goMenu.guiTexture.color = color2;
 				}
 			}
@@ -518,56 +516,44 @@ public class showLogo : UnityEngine.MonoBehaviour
 		if (display)
 		{
 			// 0.5 alpha is shown and 0 hidden for every texture in the panel.
-			float alpha = 0.5F;
 			UnityEngine.Color color = this.SettingTexture.guiTexture.color;
-			color.a = alpha;
+			color.a = 0.5F;
 			this.SettingTexture.guiTexture.color = color;
-			float alpha2 = 0.5F;
 			UnityEngine.Color color2 = this.goGlowControlAcc.guiTexture.color;
-			color2.a = alpha2;
+			color2.a = 0.5F;
 			this.goGlowControlAcc.guiTexture.color = color2;
-			float alpha3 = 0.5F;
 			UnityEngine.Color color3 = this.goGlowControlBtn.guiTexture.color;
-			color3.a = alpha3;
+			color3.a = 0.5F;
 			this.goGlowControlBtn.guiTexture.color = color3;
-			float alpha4 = 0.5F;
 			UnityEngine.Color color4 = this.goGlowSoundOn.guiTexture.color;
-			color4.a = alpha4;
+			color4.a = 0.5F;
 			this.goGlowSoundOn.guiTexture.color = color4;
-			float alpha5 = 0.5F;
 			UnityEngine.Color color5 = this.goGlowSoundOff.guiTexture.color;
-			color5.a = alpha5;
+			color5.a = 0.5F;
 			this.goGlowSoundOff.guiTexture.color = color5;
-			float alpha6 = 0.5F;
 			UnityEngine.Color color6 = this.goGlowDifficulty.guiTexture.color;
-			color6.a = alpha6;
+			color6.a = 0.5F;
 			this.goGlowDifficulty.guiTexture.color = color6;
 		}
 		else
 		{
-			float alpha7 = 0;
 			UnityEngine.Color color7 = this.SettingTexture.guiTexture.color;
-			color7.a = alpha7;
+			color7.a = 0;
 			this.SettingTexture.guiTexture.color = color7;
-			float alpha8 = 0;
 			UnityEngine.Color color8 = this.goGlowControlAcc.guiTexture.color;
-			color8.a = alpha8;
+			color8.a = 0;
 			this.goGlowControlAcc.guiTexture.color = color8;
-			float alpha9 = 0;
 			UnityEngine.Color color9 = this.goGlowControlBtn.guiTexture.color;
-			color9.a = alpha9;
+			color9.a = 0;
 			this.goGlowControlBtn.guiTexture.color = color9;
-			float alpha10 = 0;
 			UnityEngine.Color color10 = this.goGlowSoundOn.guiTexture.color;
-			color10.a = alpha10;
+			color10.a = 0;
 			this.goGlowSoundOn.guiTexture.color = color10;
-			float alpha11 = 0;
 			UnityEngine.Color color11 = this.goGlowSoundOff.guiTexture.color;
-			color11.a = alpha11;
+			color11.a = 0;
 			this.goGlowSoundOff.guiTexture.color = color11;
-			float alpha12 = 0;
 			UnityEngine.Color color12 = this.goGlowDifficulty.guiTexture.color;
-			color12.a = alpha12;
+			color12.a = 0;
 			this.goGlowDifficulty.guiTexture.color = color12;
 		}
 		return;
@@ -576,16 +562,14 @@ public class showLogo : UnityEngine.MonoBehaviour
 	{
 		if (display)
 		{
-			float alpha = 0.5F;
 			UnityEngine.Color color = this.TScoreTexture.guiTexture.color;
-			color.a = alpha;
+			color.a = 0.5F;
 			this.TScoreTexture.guiTexture.color = color;
 		}
 		else
 		{
-			float alpha2 = 0;
 			UnityEngine.Color color2 = this.TScoreTexture.guiTexture.color;
-			color2.a = alpha2;
+			color2.a = 0;
 			this.TScoreTexture.guiTexture.color = color2;
 		}
 		return;
