@@ -553,9 +553,9 @@ public virtual  void  Update (  )
 }
 public virtual  void  showAlert ( int windowId  ) 
 {
-Rect rectChangeToFH=new Rect(150, 20, rectGCMsg.width - 20, 50);
+Rect rectTitle=new Rect(150, 20, rectGCMsg.width - 20, 50);
 Rect rectOk=new Rect(50, 125, 150, 60);
-GUI.Label(rectChangeToFH, "\nAre you sure?", subtitle);
+GUI.Label(rectTitle, "\nAre you sure?", subtitle);
 GUI.Label(new Rect(90, 50, rectGCMsg.width - 20, rectGCMsg.height * 0.5f), "\nGame progress will not be saved.", subtitle);
 if(GUI.Button(rectOk, "Yes") == true)
 {
